@@ -1,0 +1,15 @@
+using System.Drawing.Design;
+
+namespace Draterio.Windows.Forms.v1.ListLib
+{
+	/// <summary>
+	/// Drawing theme for the grid.
+	/// </summary>
+	public enum DataGridViewVisualStyles
+	{
+		Standard,
+		Custom,
+		Office2003,
+		Office2007
+	}
+}

@@ -1,0 +1,18 @@
+namespace Draterio.Windows.Forms.v1.StylerLib
+{
+	/// <summary>
+	/// Defines the DrawBounds
+	/// </summary>
+	public enum DrawBounds
+	{
+		/// <summary>
+		/// Drawn on the inside of the specified bounds
+		/// </summary>
+		Inside,
+
+		/// <summary>
+		/// Drawn on the outside of the specified bounds
+		/// </summary>
+		Outside
+	}
+}

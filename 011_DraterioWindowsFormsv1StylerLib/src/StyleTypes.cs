@@ -1,0 +1,25 @@
+using System;
+
+namespace Draterio.Windows.Forms.v1.StylerLib
+{
+	/// <summary>
+	/// Types of Styles
+	/// </summary>
+	public enum StyleTypes
+	{
+		/// <summary>
+		/// Type Entry
+		/// </summary>
+		Entry,
+
+		/// <summary>
+		/// Type Panel
+		/// </summary>
+		Panel,
+
+		/// <summary>
+		/// Type Mirror
+		/// </summary>
+		Mirror
+	}
+}

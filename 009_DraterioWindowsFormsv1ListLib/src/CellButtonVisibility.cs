@@ -11,6 +11,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 		Always,
 		FocusedRow,
 		FocusedCell,
-		EditingCell
+		EditingCell,
+		MouseIn
 	}
 }

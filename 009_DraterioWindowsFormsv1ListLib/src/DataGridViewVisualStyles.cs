@@ -10,6 +10,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 		Standard,
 		Custom,
 		Office2003,
-		Office2007
+		Office2007,
+		DataGridView = Standard
 	}
 }

@@ -8,6 +8,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 	public enum DropDownStyles
 	{
 		DropDown,
-		DropDownList
+		DropDownList,
+		Standard = DropDownList
 	}
 }

@@ -135,7 +135,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             // The selection style's Parent is set so that changes to the style can reach this
             // control.
             MyInnerListBox.ItemSelectionStyle.Parent = this;
-            MyInnerListBox.BorderStyle = BorderStyle.None;
+            MyInnerListBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             // The child starts with empty bounds and gets its real size from PositionListBox on
             // the first resize or paint.
             MyInnerListBox.Bounds = Rectangle.Empty;

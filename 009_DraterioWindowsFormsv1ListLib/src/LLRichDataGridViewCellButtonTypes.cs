@@ -9,6 +9,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
 	{
 		Standard,
 		DropDown,
-		Spin
+		Spin,
+		TextButton = Standard,
+		DropDownButton = DropDown
 	}
 }

@@ -8,6 +8,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 	public enum ListBoxTypes
 	{
 		Standard,
-		Checked
+		Checked,
+		MultipleSelectionCheckBox = Checked
 	}
 }

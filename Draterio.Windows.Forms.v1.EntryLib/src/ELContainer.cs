@@ -1,0 +1,175 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using Draterio.Windows.Forms.v1.Common;
+
+namespace Draterio.Windows.Forms.v1.EntryLib
+{
+    /// <summary>
+    /// A panel drawn with Common's styles that holds other controls. With AutoPadding its padding
+    /// follows the border so docked children stay inside it. It also reads and sets the choice of
+    /// the ELRadioButtons it holds (RadioGroupValue).
+    /// </summary>
+    [ToolboxItem(true)]
+    [Designer(typeof(ParentControlDesigner))]
+    public class ELContainer : KControlBase
+    {
+        protected PaintStyle PBackgroundStyle = new PaintStyle();
+        protected BackgroundImageStyle PBackgroundImageStyle = new BackgroundImageStyle();
+        protected Common.BorderStyle PBorderStyle = new Common.BorderStyle();
+        protected ControlVisualStyles PVisualStyle = ControlVisualStyles.Office2007;
+        protected Office2007Schemes POffice2007Scheme = Office2007Schemes.Blue;
+        protected bool PAutoPadding = true;
+
+        public ELContainer()
+        {
+            PBackgroundStyle.Parent = this;
+            PBackgroundImageStyle.Parent = this;
+            PBorderStyle.Parent = this;
+            SetStyle(ControlStyles.ContainerControl, true);
+            BackColor = Color.Transparent;
+        }
+
+        #region Properties
+        [Category("Appearance"), Description("Indicates the BackgroundStyle of the container.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public PaintStyle BackgroundStyle
+        {
+            get { return PBackgroundStyle; }
+        }
+        public bool ShouldSerializeBackgroundStyle() { return !PBackgroundStyle.IsDefault; }
+
+        [Category("Appearance"), Description("Indicates the image drawn over the background.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public BackgroundImageStyle BackgroundImageStyle
+        {
+            get { return PBackgroundImageStyle; }
+        }
+        public bool ShouldSerializeBackgroundImageStyle() { return !PBackgroundImageStyle.IsDefault; }
+
+        [Category("Appearance"), Description("Indicates the BorderStyle of the container.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Common.BorderStyle BorderStyle
+        {
+            get { return PBorderStyle; }
+        }
+        public bool ShouldSerializeBorderStyle() { return !PBorderStyle.IsDefault; }
+
+        [Category("Appearance"), Description("Indicates the visual style of the container."), DefaultValue(ControlVisualStyles.Office2007)]
+        public ControlVisualStyles VisualStyle
+        {
+            get { return PVisualStyle; }
+            set { PVisualStyle = value; DoRefresh(); }
+        }
+
+        [Category("Appearance"), Description("Indicates the Office 2007 colour scheme used when VisualStyle is Office2007."), DefaultValue(Office2007Schemes.Blue)]
+        public Office2007Schemes Office2007Scheme
+        {
+            get { return POffice2007Scheme; }
+            set { POffice2007Scheme = value; DoRefresh(); }
+        }
+
+        [Category("Layout"), Description("Indicates whether Padding follows the width of the border."), DefaultValue(true)]
+        public bool AutoPadding
+        {
+            get { return PAutoPadding; }
+            set
+            {
+                PAutoPadding = value;
+                UpdateAutoPadding();
+            }
+        }
+
+        /// <summary>
+        /// CheckedValue of the checked ELRadioButton among the direct children, null when none is
+        /// checked. Setting it checks the radio button whose CheckedValue equals the value.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object RadioGroupValue
+        {
+            get
+            {
+                foreach (Control MyControl in Controls)
+                {
+                    ELRadioButton MyRadioButton = MyControl as ELRadioButton;
+                    if (MyRadioButton != null && MyRadioButton.Checked) return MyRadioButton.CheckedValue;
+                }
+                return null;
+            }
+            set
+            {
+                foreach (Control MyControl in Controls)
+                {
+                    ELRadioButton MyRadioButton = MyControl as ELRadioButton;
+                    if (MyRadioButton != null && object.Equals(MyRadioButton.CheckedValue, value))
+                    {
+                        MyRadioButton.Checked = true;
+                        return;
+                    }
+                }
+            }
+        }
+        #endregion
+
+        public override void DoRefresh()
+        {
+            UpdateAutoPadding();
+            base.DoRefresh();
+        }
+
+        protected override void OnFinishingInitialization()
+        {
+            base.OnFinishingInitialization();
+            UpdateAutoPadding();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            UpdateAutoPadding();
+        }
+
+        /// <summary>
+        /// Padding becomes the distance between each edge and the border's inner rectangle.
+        /// </summary>
+        private void UpdateAutoPadding()
+        {
+            if (!PAutoPadding || Initializing || Width <= 0 || Height <= 0) return;
+            Rectangle MyBounds = new Rectangle(0, 0, Width, Height);
+            Rectangle MyInner = PBorderStyle.GetInnerRectangle(MyBounds);
+            Padding MyPadding = new Padding(Math.Max(0, MyInner.Left), Math.Max(0, MyInner.Top),
+                Math.Max(0, MyBounds.Right - MyInner.Right), Math.Max(0, MyBounds.Bottom - MyInner.Bottom));
+            if (Padding != MyPadding) Padding = MyPadding;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle MyBounds = new Rectangle(0, 0, Width, Height);
+            bool MyOffice2007 = PVisualStyle == ControlVisualStyles.Office2007;
+            using (GraphicsPath MyPath = PBorderStyle.GetGraphicsPath(MyBounds))
+            {
+                bool MyRaised = PBorderStyle.BorderType == BorderTypes.Raised;
+                if (MyOffice2007 && PBackgroundStyle.PaintType != PaintTypes.Transparent)
+                    PBackgroundStyle.PaintOffice2007BackgroundPath(e.Graphics, MyBounds, MyPath, POffice2007Scheme, Office2007BackgroundItem.Container, ControlStates.Normal, MyRaised);
+                else
+                    PBackgroundStyle.PaintPath(e.Graphics, MyPath, MyBounds, MyRaised);
+
+                if (!PBackgroundImageStyle.IsEmpty())
+                {
+                    e.Graphics.SetClip(MyPath);
+                    PBackgroundImageStyle.Paint(e.Graphics, PBorderStyle.GetInnerRectangle(MyBounds), RightToLeft, e.ClipRectangle);
+                    e.Graphics.ResetClip();
+                }
+
+                if (MyOffice2007)
+                    PBorderStyle.PaintOffice2007WithGraphicsPath(e.Graphics, MyPath, POffice2007Scheme, ControlStates.Normal);
+                else
+                    PBorderStyle.Paint(e.Graphics, MyBounds);
+            }
+            base.OnPaint(e);
+        }
+    }
+}

@@ -156,9 +156,10 @@ namespace Draterio.Windows.Forms.v1.Common
 
         /// <summary>
         /// The non-default tool tip item that any live KRichToolTip holds for the target, or null.
-        /// Hosts of buttons that are not controls use it to show their buttons' tool tips.
+        /// Hosts of buttons that are not controls (header buttons, entry box buttons) use it to show
+        /// their buttons' tool tips.
         /// </summary>
-        internal static KRichToolTipItem FindRichToolTip(object target)
+        public static KRichToolTipItem FindRichToolTip(object target)
         {
             lock (MyInstances)
             {

@@ -22,6 +22,7 @@ namespace Draterio.Windows.Forms.v1.Common
         private Color PGradientStartColor = SystemColors.ControlLight;
         private Color PGradientEndColor = SystemColors.ControlDark;
         private GradientBlendCollection PGradientBlend = new GradientBlendCollection();
+        private float PGradientAngle = 90f;
         private int PEdgeRadius = 3;
         private SmoothingModes PSmoothingMode = SmoothingModes.Default;
 
@@ -125,6 +126,14 @@ namespace Draterio.Windows.Forms.v1.Common
             return PGradientBlend.Count > 0;
         }
 
+        [Category("Appearance"), Description("Indicates the angle of a gradient border in degrees, clockwise from the x axis."), DefaultValue(90f)]
+        [Editor(typeof(GradientAngleUITypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        public float GradientAngle
+        {
+            get { return PGradientAngle; }
+            set { PGradientAngle = value; DoRefresh(); }
+        }
+
         [Category("Appearance"), Description("Indicates the size in pixels of round and chamfered corners."), DefaultValue(3)]
         public int EdgeRadius
         {
@@ -146,7 +155,7 @@ namespace Draterio.Windows.Forms.v1.Common
             {
                 return PBorderType == BorderTypes.Solid && PBorderShape.IsDefault && PPaintType == BorderPaintTypes.Solid &&
                     PSolidColor == SystemColors.ControlDark && PGradientStartColor == SystemColors.ControlLight &&
-                    PGradientEndColor == SystemColors.ControlDark && PGradientBlend.Count == 0 &&
+                    PGradientEndColor == SystemColors.ControlDark && PGradientBlend.Count == 0 && PGradientAngle == 90f &&
                     PEdgeRadius == 3 && PSmoothingMode == SmoothingModes.Default;
             }
         }
@@ -175,6 +184,11 @@ namespace Draterio.Windows.Forms.v1.Common
             }
             int MyWidth = IsTwoLine ? 2 : 1;
             return new int[] { MyWidth, MyWidth, MyWidth, MyWidth };
+        }
+
+        private bool HasLine
+        {
+            get { return PBorderType != BorderTypes.Empty && PBorderType != BorderTypes.None && PBorderType != BorderTypes.Null; }
         }
 
         private bool IsTwoLine
@@ -328,7 +342,7 @@ namespace Draterio.Windows.Forms.v1.Common
         {
             SmoothingMode MyOldMode = ApplySmoothing(MyGraphics);
             if (MyBrush != null) MyGraphics.FillPath(MyBrush, MyPath);
-            if (!(IsOffice2003 && MyOffice2003Colors == Office2003BorderColors.None) && GetThickness()[0] + GetThickness()[1] > 0)
+            if (!(IsOffice2003 && MyOffice2003Colors == Office2003BorderColors.None) && HasLine)
             {
                 Color MyColor = IsOffice2003 ? Office2003Colors.GetBorderColor(MyOffice2003Colors) : Color.Empty;
                 using (Pen MyPen = CreatePen(Rectangle.Round(MyPath.GetBounds()), MyColor))
@@ -342,7 +356,7 @@ namespace Draterio.Windows.Forms.v1.Common
         /// </summary>
         public void PaintOffice2007WithGraphicsPath(Graphics MyGraphics, GraphicsPath MyPath, Office2007Schemes MyScheme, ControlStates MyState)
         {
-            if (PBorderType == BorderTypes.None || PBorderType == BorderTypes.Empty || PBorderType == BorderTypes.Null) return;
+            if (!HasLine) return;
             SmoothingMode MyOldMode = ApplySmoothing(MyGraphics);
             using (Pen MyPen = new Pen(Office2007ColorTable.FromScheme(MyScheme).GetBorderColor(MyState)))
                 MyGraphics.DrawPath(MyPen, MyPath);
@@ -369,7 +383,7 @@ namespace Draterio.Windows.Forms.v1.Common
         {
             if (!MyColor.IsEmpty || PPaintType == BorderPaintTypes.Solid || MyBounds.Width <= 0 || MyBounds.Height <= 0)
                 return new Pen(MyColor.IsEmpty ? PSolidColor : MyColor);
-            using (LinearGradientBrush MyBrush = new LinearGradientBrush(new Rectangle(MyBounds.X, MyBounds.Y, MyBounds.Width + 1, MyBounds.Height + 1), PGradientStartColor, PGradientEndColor, 90f))
+            using (LinearGradientBrush MyBrush = new LinearGradientBrush(new Rectangle(MyBounds.X, MyBounds.Y, MyBounds.Width + 1, MyBounds.Height + 1), PGradientStartColor, PGradientEndColor, PGradientAngle))
             {
                 Blend MyBlend = PGradientBlend.ToBlend();
                 if (MyBlend != null) MyBrush.Blend = MyBlend;
@@ -560,6 +574,7 @@ namespace Draterio.Windows.Forms.v1.Common
             MyCopy.PGradientStartColor = PGradientStartColor;
             MyCopy.PGradientEndColor = PGradientEndColor;
             MyCopy.GradientBlend = PGradientBlend.Copy();
+            MyCopy.PGradientAngle = PGradientAngle;
             MyCopy.PEdgeRadius = PEdgeRadius;
             MyCopy.PSmoothingMode = PSmoothingMode;
             return MyCopy;

@@ -104,6 +104,7 @@ namespace Draterio.Windows.Forms.v1.Common
         private bool PTextWrap = false;
         private int PGlowColorAlpha = 80;
         private int PGlowOffset = 3;
+        private TextImageRelation PTextImageRelation = TextImageRelation.ImageBeforeText;
 
         [NonSerialized]
         private IRefreshable PParent;
@@ -224,6 +225,13 @@ namespace Draterio.Windows.Forms.v1.Common
             set { PGlowOffset = Math.Max(0, value); DoRefresh(); }
         }
 
+        [Category("Appearance"), Description("Indicates where the text stands relative to an image: beside it, above or below it, or over it."), DefaultValue(TextImageRelation.ImageBeforeText)]
+        public TextImageRelation TextImageRelation
+        {
+            get { return PTextImageRelation; }
+            set { PTextImageRelation = value; DoRefresh(); }
+        }
+
         [Browsable(false)]
         public bool IsDefault
         {
@@ -231,7 +239,7 @@ namespace Draterio.Windows.Forms.v1.Common
             {
                 return PText.Length == 0 && PFont == null && PForeColor == SystemColors.ControlText && PBackColor == Color.White &&
                     PTextAlign == ContentAlignment.MiddleLeft && PTextIndent.IsDefault && PTextType == TextTypes.Normal &&
-                    !PTextWrap && PGlowColorAlpha == 80 && PGlowOffset == 3;
+                    !PTextWrap && PGlowColorAlpha == 80 && PGlowOffset == 3 && PTextImageRelation == TextImageRelation.ImageBeforeText;
             }
         }
         #endregion
@@ -286,22 +294,33 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// The size of a text beside an image of the given size: their widths and the gap between
-        /// them, by the taller of the two.
+        /// The size of a text with an image of the given size: side by side with the gap between
+        /// them, one above the other for ImageAboveText and TextAboveImage, or the larger of the
+        /// two for Overlay.
         /// </summary>
         public Size CalculateTextImageContentSize(Graphics MyGraphics, string MyText, Size MyImageSize, RightToLeft MyRightToLeft)
         {
             Size MyTextSize = Size.Ceiling(MeasureStringWithText(MyGraphics, MyRightToLeft, MyText));
-            bool MyHasText = !string.IsNullOrEmpty(MyText);
-            bool MyHasImage = MyImageSize.Width > 0 && MyImageSize.Height > 0;
-            int MyWidth = MyTextSize.Width + (MyHasImage ? MyImageSize.Width : 0) + (MyHasText && MyHasImage ? ImageTextGap : 0);
-            return new Size(MyWidth, Math.Max(MyTextSize.Height, MyHasImage ? MyImageSize.Height : 0));
+            if (MyImageSize.Width <= 0 || MyImageSize.Height <= 0) return MyTextSize;
+            int MyGap = string.IsNullOrEmpty(MyText) ? 0 : ImageTextGap;
+            switch (PTextImageRelation)
+            {
+                case TextImageRelation.Overlay:
+                    return new Size(Math.Max(MyTextSize.Width, MyImageSize.Width), Math.Max(MyTextSize.Height, MyImageSize.Height));
+                case TextImageRelation.ImageAboveText:
+                case TextImageRelation.TextAboveImage:
+                    return new Size(Math.Max(MyTextSize.Width, MyImageSize.Width), MyTextSize.Height + MyGap + MyImageSize.Height);
+            }
+            return new Size(MyTextSize.Width + MyGap + MyImageSize.Width, Math.Max(MyTextSize.Height, MyImageSize.Height));
         }
 
         /// <summary>
-        /// Places an image of the given size in the area by its alignment (mirrored right to left)
-        /// and gives the text the rest: beside a left or right image, below a top-centred one,
-        /// above a bottom-centred one, and the whole area over a middle-centred one.
+        /// Places an image of the given size and the text in the area. Beside each other (the
+        /// default), the image goes where its alignment says (mirrored right to left) and the
+        /// text gets the rest: beside a left or right image, below a top-centred one, above a
+        /// bottom-centred one, and the whole area over a middle-centred one. ImageAboveText and
+        /// TextAboveImage stack the image and the text's height, the pair placed by the image's
+        /// vertical alignment; Overlay gives the text the whole area.
         /// </summary>
         public RelationItemsRectangles CalculateTextImageItemRectangle(Graphics MyGraphics, string MyText, Size MyImageSize, Rectangle MyRectangle, RightToLeft MyRightToLeft, ContentAlignment MyImageAlign)
         {
@@ -309,15 +328,28 @@ namespace Draterio.Windows.Forms.v1.Common
                 return new RelationItemsRectangles(Rectangle.Empty, MyRectangle);
             MyImageAlign = Mirror(MyImageAlign, MyRightToLeft);
             Rectangle MyImage = Align(MyRectangle, MyImageSize, MyImageAlign);
-            Rectangle MyText2 = MyRectangle;
+            Rectangle r = MyRectangle;
+            if (PTextImageRelation == TextImageRelation.Overlay)
+                return new RelationItemsRectangles(MyImage, r);
+            if (PTextImageRelation == TextImageRelation.ImageAboveText || PTextImageRelation == TextImageRelation.TextAboveImage)
+            {
+                int MyTextHeight = string.IsNullOrEmpty(MyText) ? 0 : (int)Math.Ceiling(MeasureStringWithText(MyGraphics, MyRightToLeft, MyText).Height);
+                int MyGap = MyTextHeight > 0 ? ImageTextGap : 0;
+                Rectangle MyPair = Align(r, new Size(r.Width, MyImageSize.Height + MyGap + MyTextHeight), MyImageAlign);
+                bool MyImageFirst = PTextImageRelation == TextImageRelation.ImageAboveText;
+                MyImage.Y = MyImageFirst ? MyPair.Y : MyPair.Bottom - MyImageSize.Height;
+                int MyTextTop = MyImageFirst ? MyImage.Bottom + MyGap : MyPair.Y;
+                return new RelationItemsRectangles(MyImage, Rectangle.Intersect(r, new Rectangle(r.X, MyTextTop, r.Width, MyTextHeight)));
+            }
+            Rectangle MyText2 = r;
             if (IsLeft(MyImageAlign))
-                MyText2 = Rectangle.FromLTRB(Math.Min(MyRectangle.Right, MyImage.Right + ImageTextGap), MyRectangle.Top, MyRectangle.Right, MyRectangle.Bottom);
+                MyText2 = Rectangle.FromLTRB(Math.Min(r.Right, MyImage.Right + ImageTextGap), r.Top, r.Right, r.Bottom);
             else if (IsRight(MyImageAlign))
-                MyText2 = Rectangle.FromLTRB(MyRectangle.Left, MyRectangle.Top, Math.Max(MyRectangle.Left, MyImage.Left - ImageTextGap), MyRectangle.Bottom);
+                MyText2 = Rectangle.FromLTRB(r.Left, r.Top, Math.Max(r.Left, MyImage.Left - ImageTextGap), r.Bottom);
             else if (MyImageAlign == ContentAlignment.TopCenter)
-                MyText2 = Rectangle.FromLTRB(MyRectangle.Left, Math.Min(MyRectangle.Bottom, MyImage.Bottom + ImageTextGap), MyRectangle.Right, MyRectangle.Bottom);
+                MyText2 = Rectangle.FromLTRB(r.Left, Math.Min(r.Bottom, MyImage.Bottom + ImageTextGap), r.Right, r.Bottom);
             else if (MyImageAlign == ContentAlignment.BottomCenter)
-                MyText2 = Rectangle.FromLTRB(MyRectangle.Left, MyRectangle.Top, MyRectangle.Right, Math.Max(MyRectangle.Top, MyImage.Top - ImageTextGap));
+                MyText2 = Rectangle.FromLTRB(r.Left, r.Top, r.Right, Math.Max(r.Top, MyImage.Top - ImageTextGap));
             return new RelationItemsRectangles(MyImage, MyText2);
         }
 
@@ -500,6 +532,7 @@ namespace Draterio.Windows.Forms.v1.Common
             MyCopy.PTextWrap = PTextWrap;
             MyCopy.PGlowColorAlpha = PGlowColorAlpha;
             MyCopy.PGlowOffset = PGlowOffset;
+            MyCopy.PTextImageRelation = PTextImageRelation;
             return MyCopy;
         }
 

@@ -32,6 +32,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         internal Rectangle MyTextRectangle;
         private bool MyHover;
         private Point MyMousePoint = new Point(-1, -1);
+        private ELEntryBoxButton MyToolTipButton;
 
         private Timer MyFlashTimer;
         private FlashParts MyFlashParts;
@@ -324,7 +325,24 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                     MyButton.MyState = MyState;
             }
             if (Cursor != MyCursor) Cursor = MyCursor;
+            ELEntryBoxButton MyOver = null;
+            foreach (ELEntryBoxButton MyButton in EditButtons)
+                if (MyButton.MyBounds.Contains(e.Location)) MyOver = MyButton;
+            SetToolTipButton(e.Button == MouseButtons.None ? MyOver : null);
             Invalidate();
+        }
+
+        /// <summary>
+        /// Shows the rich tool tip that a KRichToolTip holds for the button under the mouse.
+        /// </summary>
+        private void SetToolTipButton(ELEntryBoxButton Button)
+        {
+            if (Button == MyToolTipButton) return;
+            KRichToolTipItem MyItem;
+            if (MyToolTipButton != null && (MyItem = KRichToolTip.FindRichToolTip(MyToolTipButton)) != null) MyItem.Hide();
+            MyToolTipButton = Button;
+            if (Button != null && (MyItem = KRichToolTip.FindRichToolTip(Button)) != null && MyItem.Enabled && !MyItem.IsToolTipShowing)
+                MyItem.ShowWithDelay(Control.MousePosition + new Size(0, 20));
         }
 
         protected override void OnMouseLeave(EventArgs e)
@@ -334,6 +352,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 return;
             MyHover = false;
             MyMousePoint = new Point(-1, -1);
+            SetToolTipButton(null);
             foreach (ELEntryBoxButton MyButton in EditButtons) MyButton.MyState = ControlStates.Normal;
             Cursor = Cursors.Default;
             Invalidate();
@@ -343,6 +362,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         {
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left) return;
+            SetToolTipButton(null);
             foreach (ELEntryBoxButton MyButton in EditButtons)
             {
                 if (MyButton.Enabled && MyButton.MyBounds.Contains(e.Location))

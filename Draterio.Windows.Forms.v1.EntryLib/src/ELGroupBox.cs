@@ -103,6 +103,19 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         #endregion
 
         /// <summary>
+        /// Docked children fill the client area less Padding.
+        /// </summary>
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle MyClient = ClientRectangle;
+                return new Rectangle(MyClient.X + Padding.Left, MyClient.Y + Padding.Top,
+                    Math.Max(0, MyClient.Width - Padding.Horizontal), Math.Max(0, MyClient.Height - Padding.Vertical));
+            }
+        }
+
+        /// <summary>
         /// Shows the caption's FlashStyle five times.
         /// </summary>
         public void Flash()

@@ -221,12 +221,13 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// A style change can move the header or footer edge, so the children are laid out again.
+        /// A style change can move the header or footer edge, so the children are laid out again;
+        /// they are repainted too, since transparent children show the container's background.
         /// </summary>
         public override void DoRefresh()
         {
             if (!Initializing) PerformLayout();
-            base.DoRefresh();
+            Invalidate(true);
         }
         #endregion
 

@@ -651,7 +651,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
         private GraphicsPath GetCaptionPath(Rectangle MyRectangle, DockContainerCaptionBorderShapes MyBorderShape, Boolean IsBorderReverse)
         {
             GraphicsPath MyCaptionPath = null;
-            BorderStyle MyBorderStyle = new BorderStyle();
+            Common.BorderStyle MyBorderStyle = new Common.BorderStyle();
             // Shaped corners use a fixed 6 pixel radius, and the caption rectangle must be larger
             // than that for the corners to fit. Shapes other than Round and Chamfer leave every
             // corner square.
@@ -734,7 +734,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
                     break;
             }
 
-            BorderStyle MyBorderStyle = new BorderStyle();
+            Common.BorderStyle MyBorderStyle = new Common.BorderStyle();
             // The header button border uses square corners on every side.
             MyBorderStyle.BorderShape = new BorderShape(BorderShapes.None, BorderShapes.None, BorderShapes.None, BorderShapes.None);
             MyBorderStyle.SolidColor = PHeaderStyle.ButtonStyle.BorderColor; 

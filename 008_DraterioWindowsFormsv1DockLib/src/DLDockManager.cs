@@ -1089,7 +1089,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
             newDockContainer.Calculate();
             // A new center popup is set on DropManager before docking, because
             // DoDockContainerToContainer is handed a CenterPopElement for that popup.
-            this.DropManager.PopCenter = new Popup(new PopUpControlCenter(), this);
+            DropManager.PopCenter = new Popup(new PopUpControlCenter(), this);
             newDockContainer.DoDockContainerToContainer(dockContainer, this.GetCenterPopElementFromDockLocation(dockLocation));
 
             return newDockContainer;

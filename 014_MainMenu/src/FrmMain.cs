@@ -178,9 +178,9 @@ namespace MainMenu
                             ELLblProductName.Visible = true;
                             ELLblProductDescription.Visible = true;
                             ELLblLaunch.Visible = true;
-                            // This runs after the handler call above, so this path replaces
-                            // whatever that call set for the sample file.
-                            CurrentSampleFile = Application.StartupPath + @"\EnterpriseSamples\Online Backup\SelleVel.exe";
+                            // This runs after the handler call above and sets the same path that
+                            // item 0, the one the carousel starts on, gives the sample file.
+                            CurrentSampleFile = Application.StartupPath + @"\Enterprise Samples\Online Backup\SelleVel.exe";
 
                         }
                     }

@@ -110,6 +110,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         public override void DoRefresh()
         {
             if (Initializing) return;
+            ApplyEditorLook();
             LayoutParts();
             Invalidate();
         }
@@ -117,6 +118,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         protected override void OnFinishingInitialization()
         {
             base.OnFinishingInitialization();
+            ApplyEditorLook();
             LayoutParts();
         }
 

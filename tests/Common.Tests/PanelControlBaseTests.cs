@@ -83,6 +83,15 @@ namespace Common.Tests
                 Assert.Equal(30, panel.Height);
                 panel.Expanded = true;
                 Assert.Equal(150, panel.Height);
+
+                // Set while initializing, the collapse waits for the size the designer sets later.
+                panel.BeginInit();
+                panel.Expanded = false;
+                panel.Height = 180;
+                panel.EndInit();
+                Assert.Equal(30, panel.Height);
+                panel.Expanded = true;
+                Assert.Equal(180, panel.Height);
             }
         }
 

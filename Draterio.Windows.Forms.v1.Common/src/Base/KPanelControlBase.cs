@@ -133,17 +133,32 @@ namespace Draterio.Windows.Forms.v1.Common
             {
                 if (PExpanded == value) return;
                 PExpanded = value;
+                // While the designer sets properties the size may still follow, so a collapse then
+                // waits for OnFinishingInitialization.
+                if (Initializing) return;
                 MyChangingExpansion = true;
                 if (value)
                     Height = MyExpandedHeight;
                 else
-                {
-                    MyExpandedHeight = Height;
-                    Height = PHeaderStyle.Visible ? PHeaderStyle.Height : 0;
-                }
+                    Collapse();
                 MyChangingExpansion = false;
                 DoRefresh();
             }
+        }
+
+        private void Collapse()
+        {
+            MyExpandedHeight = Height;
+            Height = PHeaderStyle.Visible ? PHeaderStyle.Height : 0;
+        }
+
+        protected override void OnFinishingInitialization()
+        {
+            base.OnFinishingInitialization();
+            if (PExpanded) return;
+            MyChangingExpansion = true;
+            Collapse();
+            MyChangingExpansion = false;
         }
 
         protected override void OnSizeChanged(EventArgs e)

@@ -108,6 +108,21 @@ namespace EntryLib.Tests
         }
 
         [Fact]
+        public void StandardDateEntryTakesDigitsBetweenFixedSeparators()
+        {
+            ELEntryBox MyBox = new ELEntryBox();
+            MyBox.ValidationStyle.DateTimeValidationStyle.EntryType = DateTimeEntryTypes.StandardDateEntry;
+            MyBox.ValidationStyle.NullType = NullTypes.CurrentDate;
+            MyBox.ValidationStyle.ValidationType = ValidationTypes.DateTime;
+            Assert.Equal(DateTime.Today, ((DateTime)MyBox.Value).Date);
+
+            string MyText = new DateTime(2010, 3, 4).ToString(MyBox.ValidationStyle.DatePattern, CultureInfo.CurrentCulture);
+            MyBox.Text = new string(Array.FindAll(MyText.ToCharArray(), char.IsDigit));
+            Assert.Equal(MyText, MyBox.Text);
+            Assert.Equal(new DateTime(2010, 3, 4), MyBox.Value);
+        }
+
+        [Fact]
         public void TimeEntryKeepsTheDayAndStepsThePartAtTheCaret()
         {
             ELEntryBox MyBox = new ELEntryBox();

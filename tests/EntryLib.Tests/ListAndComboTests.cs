@@ -42,6 +42,27 @@ namespace EntryLib.Tests
         }
 
         [Fact]
+        public void OwnerDrawnComboDrawsTheEditBoxWithTheSelectedIndex()
+        {
+            ELComboBox MyCombo = new ELComboBox();
+            MyCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            MyCombo.DropDownStyle = DropDownStyles.DropDownList;
+            MyCombo.Size = new System.Drawing.Size(238, 25);
+            MyCombo.Items.Add("Arial");
+            MyCombo.Items.Add("Courier New");
+            int MyIndex = -2;
+            MyCombo.DrawItem += delegate (object sender, System.Windows.Forms.DrawItemEventArgs e) { MyIndex = e.Index; };
+            using (System.Drawing.Bitmap MyBitmap = new System.Drawing.Bitmap(238, 25))
+            {
+                MyCombo.DrawToBitmap(MyBitmap, new System.Drawing.Rectangle(0, 0, 238, 25));
+                Assert.Equal(-1, MyIndex);
+                MyCombo.SelectedIndex = 1;
+                MyCombo.DrawToBitmap(MyBitmap, new System.Drawing.Rectangle(0, 0, 238, 25));
+                Assert.Equal(1, MyIndex);
+            }
+        }
+
+        [Fact]
         public void TypedTextSelectsTheItemItNames()
         {
             ELComboBox MyCombo = new ELComboBox();

@@ -318,9 +318,9 @@ namespace Draterio.Windows.Forms.v1.Common
         /// Places an image of the given size and the text in the area. Beside each other (the
         /// default), the image goes where its alignment says (mirrored right to left) and the
         /// text gets the rest: beside a left or right image, below a top-centred one, above a
-        /// bottom-centred one, and the whole area over a middle-centred one. ImageAboveText and
-        /// TextAboveImage stack the image and the text's height, the pair placed by the image's
-        /// vertical alignment; Overlay gives the text the whole area.
+        /// bottom-centred one, and the whole area over a middle-centred one. ImageAboveText puts
+        /// the image at the top and gives the text the rest below it, TextAboveImage the
+        /// reverse; Overlay gives the text the whole area.
         /// </summary>
         public RelationItemsRectangles CalculateTextImageItemRectangle(Graphics MyGraphics, string MyText, Size MyImageSize, Rectangle MyRectangle, RightToLeft MyRightToLeft, ContentAlignment MyImageAlign)
         {
@@ -331,15 +331,15 @@ namespace Draterio.Windows.Forms.v1.Common
             Rectangle r = MyRectangle;
             if (PTextImageRelation == TextImageRelation.Overlay)
                 return new RelationItemsRectangles(MyImage, r);
-            if (PTextImageRelation == TextImageRelation.ImageAboveText || PTextImageRelation == TextImageRelation.TextAboveImage)
+            if (PTextImageRelation == TextImageRelation.ImageAboveText)
             {
-                int MyTextHeight = string.IsNullOrEmpty(MyText) ? 0 : (int)Math.Ceiling(MeasureStringWithText(MyGraphics, MyRightToLeft, MyText).Height);
-                int MyGap = MyTextHeight > 0 ? ImageTextGap : 0;
-                Rectangle MyPair = Align(r, new Size(r.Width, MyImageSize.Height + MyGap + MyTextHeight), MyImageAlign);
-                bool MyImageFirst = PTextImageRelation == TextImageRelation.ImageAboveText;
-                MyImage.Y = MyImageFirst ? MyPair.Y : MyPair.Bottom - MyImageSize.Height;
-                int MyTextTop = MyImageFirst ? MyImage.Bottom + MyGap : MyPair.Y;
-                return new RelationItemsRectangles(MyImage, Rectangle.Intersect(r, new Rectangle(r.X, MyTextTop, r.Width, MyTextHeight)));
+                MyImage.Y = r.Y;
+                return new RelationItemsRectangles(MyImage, Rectangle.FromLTRB(r.Left, Math.Min(r.Bottom, MyImage.Bottom + ImageTextGap), r.Right, r.Bottom));
+            }
+            if (PTextImageRelation == TextImageRelation.TextAboveImage)
+            {
+                MyImage.Y = r.Bottom - MyImageSize.Height;
+                return new RelationItemsRectangles(MyImage, Rectangle.FromLTRB(r.Left, r.Top, r.Right, Math.Max(r.Top, MyImage.Top - ImageTextGap)));
             }
             Rectangle MyText2 = r;
             if (IsLeft(MyImageAlign))
@@ -417,6 +417,23 @@ namespace Draterio.Windows.Forms.v1.Common
             int e = Extra;
             Rectangle MyInner = Rectangle.Inflate(r, -e, -e);
             if (MyInner.Width <= 0 || MyInner.Height <= 0) MyInner = r;
+            Region MyOldClip = MyGraphics.Clip;
+            MyGraphics.SetClip(r, CombineMode.Intersect);
+            try
+            {
+                PaintString(MyGraphics, MyInner, MyRightToLeft, MyText);
+            }
+            finally
+            {
+                MyGraphics.Clip = MyOldClip;
+            }
+        }
+
+        /// <summary>
+        /// Draws the text with its shadows or glow in the way of its text type.
+        /// </summary>
+        private void PaintString(Graphics MyGraphics, Rectangle MyInner, RightToLeft MyRightToLeft, string MyText)
+        {
             using (StringFormat MyFormat = CreateStringFormat(MyRightToLeft))
             {
                 switch (PTextType)
@@ -448,34 +465,26 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// The text as a path with a halo of BackColor GlowOffset pixels wide and GlowColorAlpha
-        /// opaque behind it; OutlinedSemiGlow has a fainter halo and a BackColor outline.
+        /// A halo of BackColor behind the text: copies of the text in rings of 1 to GlowOffset
+        /// pixels around it, each GlowColorAlpha divided among its copies, so the glow is
+        /// strongest near the text. OutlinedSemiGlow has half the glow and a BackColor outline.
         /// </summary>
         private void PaintGlow(Graphics MyGraphics, Rectangle r, string MyText, StringFormat MyFormat)
         {
-            SmoothingMode MyOldMode = MyGraphics.SmoothingMode;
-            MyGraphics.SmoothingMode = SmoothingMode.AntiAlias;
-            using (GraphicsPath MyPath = new GraphicsPath())
+            int MyAlpha = PTextType == TextTypes.OutlinedSemiGlow ? PGlowColorAlpha / 2 : PGlowColorAlpha;
+            for (int MyRing = PGlowOffset; MyRing >= 1; MyRing--)
             {
-                float MyEmSize = MyGraphics.DpiY * Font.SizeInPoints / 72f;
-                MyPath.AddString(MyText, Font.FontFamily, (int)Font.Style, MyEmSize, r, MyFormat);
-                int MyAlpha = PTextType == TextTypes.OutlinedSemiGlow ? PGlowColorAlpha / 2 : PGlowColorAlpha;
-                for (int i = PGlowOffset; i >= 1; i--)
-                    using (Pen MyPen = new Pen(Color.FromArgb(MyAlpha, PBackColor), i * 2))
-                    {
-                        MyPen.LineJoin = LineJoin.Round;
-                        MyGraphics.DrawPath(MyPen, MyPath);
-                    }
-                if (PTextType == TextTypes.OutlinedSemiGlow)
-                    using (Pen MyPen = new Pen(PBackColor, 2f))
-                    {
-                        MyPen.LineJoin = LineJoin.Round;
-                        MyGraphics.DrawPath(MyPen, MyPath);
-                    }
-                using (SolidBrush MyBrush = new SolidBrush(PForeColor))
-                    MyGraphics.FillPath(MyBrush, MyPath);
+                Color MyColor = Color.FromArgb(Math.Max(1, MyAlpha / (2 * MyRing)), PBackColor);
+                for (int i = 0; i < 8; i++)
+                {
+                    double MyAngle = i * Math.PI / 4;
+                    DrawString(MyGraphics, MyText, MyColor, r, (int)Math.Round(MyRing * Math.Cos(MyAngle)), (int)Math.Round(MyRing * Math.Sin(MyAngle)), MyFormat);
+                }
             }
-            MyGraphics.SmoothingMode = MyOldMode;
+            if (PTextType == TextTypes.OutlinedSemiGlow)
+                for (int i = 0; i < 8; i++)
+                    DrawString(MyGraphics, MyText, PBackColor, r, (int)Math.Round(Math.Cos(i * Math.PI / 4)), (int)Math.Round(Math.Sin(i * Math.PI / 4)), MyFormat);
+            DrawString(MyGraphics, MyText, PForeColor, r, 0, 0, MyFormat);
         }
 
         private StringFormat CreateStringFormat(RightToLeft MyRightToLeft)

@@ -45,6 +45,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         private int PSelectedIndex = -1;
         private bool MyUpdatingText;
         private KDropDownContainer MyDropDownContainer;
+        private int MyClosedTime = -10000;
 
         public ELComboBox()
         {
@@ -280,7 +281,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         {
             bool MyTyping = PDropDownStyle == DropDownStyles.DropDown && PComboBoxType == ListBoxTypes.Standard && PDrawMode == DrawMode.Normal;
             MyEditor.Visible = MyTyping;
-            if (MyTyping && SelectedIndex >= 0 && MyEditor.Text != DisplayText)
+            if (MyTyping && !MyUpdatingText && SelectedIndex >= 0 && MyEditor.Text != DisplayText)
             {
                 MyUpdatingText = true;
                 MyEditor.Text = DisplayText;
@@ -403,7 +404,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 MyDropDownContainer.CloseDropDown();
                 return;
             }
-            if (!Enabled) return;
+            // A press of the button whose click just closed the list (it closes when it loses the
+            // focus) only closes it.
+            if (!Enabled || unchecked(Environment.TickCount - MyClosedTime) < 300) return;
             int MyWidth = PDropDownSize.Width > 0 ? PDropDownSize.Width : MyEditBoxRectangle.Width;
             int MyHeight = PDropDownSize.Height > 0 ? PDropDownSize.Height : Math.Max(1, Math.Min(Items.Count, 8)) * MyList.ItemHeight + 2;
             MyList.Font = PEditBoxStyle.Font ?? Font;
@@ -423,6 +426,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         {
             KDropDownContainer MyContainer = MyDropDownContainer;
             MyDropDownContainer = null;
+            MyClosedTime = Environment.TickCount;
             PButtonStyle.MyState = ControlStates.Normal;
             if (MyContainer != null) MyContainer.Dispose();
             Invalidate();

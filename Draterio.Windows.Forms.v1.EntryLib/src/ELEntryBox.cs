@@ -47,6 +47,8 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         private Point MyDropDownLocation;
         private bool MyDropDownVisible;
         private ELCalendar MyOwnCalendar;
+        private ELEntryBoxButton MyClosedButton;
+        private int MyClosedTime;
 
         public ELEntryBox()
         {
@@ -275,6 +277,15 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             }
         }
 
+        /// <summary>
+        /// Keys reach the box itself while its value is drawn instead of edited.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled) MyEditor_KeyDown(this, e);
+        }
+
         private void MyEditor_MouseWheel(object sender, MouseEventArgs e)
         {
             if (CanStep && e.Delta != 0) StepValue(e.Delta > 0 ? 1 : -1);
@@ -332,6 +343,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 CloseDropDown();
                 if (MySame) return;
             }
+            // A press on the button of a drop-down that the same click closed (the window closes
+            // when it loses the focus) only closes it.
+            if (Button == MyClosedButton && unchecked(Environment.TickCount - MyClosedTime) < 300) return;
             Control MyControl = Button.DropDownControl;
             if (MyControl == null && Button.ButtonType == EntryBoxButtonTypes.Calendar)
             {
@@ -398,6 +412,8 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 MyDropDownParent.Controls.Add(MyControl);
             }
             MyDropDownParent = null;
+            MyClosedButton = MyDropDownButton;
+            MyClosedTime = Environment.TickCount;
             if (MyDropDownButton != null) MyDropDownButton.MyState = ControlStates.Normal;
             MyDropDownButton = null;
             if (MyContainer != null) MyContainer.Dispose();

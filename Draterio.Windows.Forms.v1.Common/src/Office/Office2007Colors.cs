@@ -10,7 +10,7 @@ namespace Draterio.Windows.Forms.v1.Common
     /// </summary>
     public abstract class Office2007ColorTable
     {
-        protected Color PLight, PMid, PDark, PDeep, PBorder, PClassicMenuBorder, PText;
+        protected Color PLight, PMid, PDark, PDeep, PBorder, PClassicMenuBorder;
 
         /// <summary>The border of classic (menu-like) frames.</summary>
         public Color ClassicMenuBorder { get { return PClassicMenuBorder; } }
@@ -94,8 +94,6 @@ namespace Draterio.Windows.Forms.v1.Common
             return PBorder;
         }
 
-        internal Color TextColor { get { return PText; } }
-
         /// <summary>
         /// The colour table of a scheme: the Black and Silver families have their own, every
         /// other scheme is Blue.
@@ -128,7 +126,7 @@ namespace Draterio.Windows.Forms.v1.Common
         public Office2007BlueColors()
         {
             PLight = Rgb(242, 247, 255); PMid = Rgb(219, 232, 250); PDark = Rgb(191, 219, 255); PDeep = Rgb(158, 190, 232);
-            PBorder = Rgb(141, 178, 227); PClassicMenuBorder = Rgb(101, 147, 207); PText = Rgb(21, 66, 139);
+            PBorder = Rgb(141, 178, 227); PClassicMenuBorder = Rgb(101, 147, 207);
         }
     }
 
@@ -137,7 +135,7 @@ namespace Draterio.Windows.Forms.v1.Common
         public Office2007BlackColors()
         {
             PLight = Rgb(240, 241, 242); PMid = Rgb(215, 216, 218); PDark = Rgb(188, 190, 195); PDeep = Rgb(106, 106, 106);
-            PBorder = Rgb(145, 145, 145); PClassicMenuBorder = Rgb(76, 83, 92); PText = Rgb(0, 0, 0);
+            PBorder = Rgb(145, 145, 145); PClassicMenuBorder = Rgb(76, 83, 92);
         }
     }
 
@@ -146,7 +144,7 @@ namespace Draterio.Windows.Forms.v1.Common
         public Office2007SilverColors()
         {
             PLight = Rgb(248, 248, 250); PMid = Rgb(232, 233, 238); PDark = Rgb(208, 212, 221); PDeep = Rgb(170, 175, 190);
-            PBorder = Rgb(164, 170, 184); PClassicMenuBorder = Rgb(124, 124, 148); PText = Rgb(76, 83, 92);
+            PBorder = Rgb(164, 170, 184); PClassicMenuBorder = Rgb(124, 124, 148);
         }
     }
 }

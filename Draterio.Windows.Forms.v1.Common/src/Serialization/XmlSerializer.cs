@@ -121,7 +121,10 @@ namespace Draterio.Windows.Forms.v1.Common
                     if (!WriteList((IList)MyValue, MyChild, MyDepth)) continue;
                 }
                 else
+                {
                     WriteProperties(MyValue, MyChild, false, MyDepth + 1);
+                    if (!MyChild.HasChildNodes) continue;
+                }
                 MyElement.AppendChild(MyChild);
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Drawing;
 using System.Drawing.Drawing2D;
 
 namespace Draterio.Windows.Forms.v1.Common

@@ -209,6 +209,12 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             base.OnLostFocus(e);
         }
 
+        protected override void OnRightToLeftChanged(EventArgs e)
+        {
+            Invalidate();
+            base.OnRightToLeftChanged(e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             MyHover = false;

@@ -291,6 +291,12 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             base.OnLayout(levent);
         }
 
+        protected override void OnRightToLeftChanged(EventArgs e)
+        {
+            Invalidate();
+            base.OnRightToLeftChanged(e);
+        }
+
         public override void DoRefresh()
         {
             if (!Initializing) PerformLayout();

@@ -67,6 +67,24 @@ namespace Common.Tests
             Assert.Equal(0.25f, border.GradientBlend[0].Factor);
         }
 
+        public class Labels
+        {
+            private string[] PTexts = new string[] { "a" };
+            public string[] Texts { get { return PTexts; } set { PTexts = value; } }
+        }
+
+        [Fact]
+        public void AnArrayIsReadIntoANewArray()
+        {
+            Labels labels = new Labels();
+            labels.Texts = new string[] { "7", "8", "9" };
+            XmlDocument document = new XmlDocument();
+            XmlSerializer.SerializeObjectToXml(labels, document, true);
+            Labels read = new Labels();
+            XmlSerializer.DeSerializeObjectFromXML(read, document);
+            Assert.Equal(new string[] { "7", "8", "9" }, read.Texts);
+        }
+
         private class DerivedBorder : BorderStyle
         {
         }

@@ -182,6 +182,15 @@ namespace Draterio.Windows.Forms.v1.Common
                     MyProperty.SetValue(MyObject, MyProperty.Converter.ConvertFromInvariantString(MyElement.InnerText));
                 return;
             }
+            if (MyType.IsArray)
+            {
+                // An array cannot grow: its items are read into a list and set as a new array.
+                if (MyProperty.IsReadOnly) return;
+                ArrayList MyItems = new ArrayList();
+                ReadItems(MyItems, MyType.GetElementType(), MyElement);
+                MyProperty.SetValue(MyObject, MyItems.ToArray(MyType.GetElementType()));
+                return;
+            }
             object MyValue = MyProperty.GetValue(MyObject);
             if (MyValue == null)
             {
@@ -198,13 +207,18 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// Replaces the entries of the list by the Item elements: each a new object of the Item's
-        /// Type attribute, or else of the list's entry type.
+        /// Replaces the entries of the list by the Item elements: each a new object (or simple
+        /// value) of the Item's Type attribute, or else of the list's entry type.
         /// </summary>
         private static void ReadList(IList MyList, XmlElement MyElement)
         {
             Type MyItemType = GetItemType(MyList);
             MyList.Clear();
+            ReadItems(MyList, MyItemType, MyElement);
+        }
+
+        private static void ReadItems(IList MyList, Type MyItemType, XmlElement MyElement)
+        {
             foreach (XmlNode MyNode in MyElement.ChildNodes)
             {
                 XmlElement MyItemElement = MyNode as XmlElement;

@@ -66,6 +66,13 @@ namespace Draterio.Windows.Forms.v1.Common
             set { PName = value ?? ""; }
         }
 
+        [Category("Appearance"), Description("Indicates the caption of the button (its TextStyle's text)."), DefaultValue("")]
+        public string Text
+        {
+            get { return PTextStyle.Text; }
+            set { PTextStyle.Text = value; }
+        }
+
         [Category("Behavior"), Description("Indicates whether the button can be clicked."), DefaultValue(true)]
         public bool Enabled
         {

@@ -13,6 +13,11 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		/// <summary>
 		/// Drawn on the outside of the specified bounds
 		/// </summary>
-		Outside
+		Outside,
+
+		/// <summary>
+		/// Inside under the name the samples' designer code writes: the whole of the bounds
+		/// </summary>
+		All = Inside
 	}
 }

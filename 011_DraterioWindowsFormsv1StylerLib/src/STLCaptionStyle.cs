@@ -72,7 +72,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		/// <summary>
 		/// PBorderStyle
 		/// </summary>
-		protected BorderStyle PBorderStyle = new BorderStyle();
+		protected Common.BorderStyle PBorderStyle = new Common.BorderStyle();
 
 		/// <summary>
 		/// PBackgroundImageStyle
@@ -313,7 +313,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		[Description("Indicates the BorderStyle of the control.")]
 		[Category("Appearance")]
-		public BorderStyle BorderStyle										
+		public Common.BorderStyle BorderStyle										
 		{																	
 			get																
 			{																

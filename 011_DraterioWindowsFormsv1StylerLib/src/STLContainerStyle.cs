@@ -23,7 +23,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
         #endregion Public Members
         #region Protected Members
         protected PaintStyle PBackgroundStyle = new PaintStyle();
-        protected BorderStyle PBorderStyle = new BorderStyle();
+        protected Common.BorderStyle PBorderStyle = new Common.BorderStyle();
         protected BackgroundImageStyle PBackgroundImageStyle = new BackgroundImageStyle();
         protected Office2003Schemes POffice2003Scheme = Office2003Schemes.ICE;
         protected Office2007Schemes POffice2007Scheme = Office2007Schemes.ModernBlue;
@@ -88,7 +88,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
         [Category("Appearance")]
         [Description("Indicates the BorderStyle of the control.")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public BorderStyle BorderStyle
+        public Common.BorderStyle BorderStyle
         {
             get { return PBorderStyle; }
             set { PBorderStyle = value; PBorderStyle.Parent = this; DoRefresh(); }

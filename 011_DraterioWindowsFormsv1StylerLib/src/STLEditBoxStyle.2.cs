@@ -61,7 +61,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		/// <summary>
 		/// PBorderStyle
 		/// </summary>
-		protected BorderStyle PBorderStyle = new BorderStyle();
+		protected Common.BorderStyle PBorderStyle = new Common.BorderStyle();
 
 		/// <summary>
 		/// PStateStyles
@@ -137,7 +137,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		[Description("Indicates the BorderStyle of the control.")]
-		public BorderStyle BorderStyle													
+		public Common.BorderStyle BorderStyle													
 		{																			
 			get																		
 			{																		

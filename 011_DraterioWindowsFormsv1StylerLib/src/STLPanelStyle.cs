@@ -211,9 +211,9 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 	}
 
 	/// <summary>
-	/// Type Converter for STLEditBoxStateStyle
+	/// Type Converter for STLPanelStyle
 	/// </summary>
-	internal class STLEditBoxStateStyleConverter : ExpandableObjectConverter
+	internal class STLPanelStyleConverter : ExpandableObjectConverter
 	{
 		public override bool CanConvertTo(ITypeDescriptorContext context, Type destType)
 		{
@@ -231,7 +231,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 			{
 				// The parameterless constructor is used; isComplete false below tells the designer
 				// to set each non-default property after construction.
-				System.Reflection.ConstructorInfo constructorInfo = typeof(STLEditBoxStateStyle).GetConstructor(Type.EmptyTypes);
+				System.Reflection.ConstructorInfo constructorInfo = typeof(STLPanelStyle).GetConstructor(Type.EmptyTypes);
 				return new System.ComponentModel.Design.Serialization.InstanceDescriptor(constructorInfo, null, false);
 			}
 			else if (destType == typeof(string))

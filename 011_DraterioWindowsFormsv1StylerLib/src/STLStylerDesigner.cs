@@ -249,7 +249,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
             STLControlStyle TmpMySTLControlStyle = (STLControlStyle)((STLStyler)Component).MySTLControlStyles[MySelectionService.PrimarySelection];
             if (TmpMySTLControlStyle != null)
             {
-                FrmPredefinedStylePicker TmpFrmPredefinedStylePicker = new FrmPredefinedStylePicker();
+                Common.Design.FrmPredefinedStylePicker TmpFrmPredefinedStylePicker = new Common.Design.FrmPredefinedStylePicker();
                 if (TmpFrmPredefinedStylePicker.ShowDialog() == DialogResult.OK)
                 {
                     // The index order must match the item order in the picker's combo box. It

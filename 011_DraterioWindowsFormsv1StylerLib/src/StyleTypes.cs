@@ -20,6 +20,21 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 		/// <summary>
 		/// Type Mirror
 		/// </summary>
-		Mirror
+		Mirror,
+
+		/// <summary>
+		/// Panel under the name the samples' designer code writes
+		/// </summary>
+		STL = Panel,
+
+		/// <summary>
+		/// Mirror under the name the samples' designer code writes
+		/// </summary>
+		DotNet = Mirror,
+
+		/// <summary>
+		/// Mirror under the name the samples' designer code writes
+		/// </summary>
+		Custom = Mirror
 	}
 }

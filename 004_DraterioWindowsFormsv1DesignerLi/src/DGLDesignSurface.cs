@@ -115,7 +115,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
             DesignerOptionService Service = (DesignerOptionService)DesignerHost.GetService(typeof(DesignerOptionService));
             if (Service == null)
             {
-                Service = new WindowsFormsDesignerOptionService();
+                Service = new DGLDesignerOptionService();
                 ServiceAdded = true;
             }
 

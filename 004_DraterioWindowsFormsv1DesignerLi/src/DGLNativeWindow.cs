@@ -301,7 +301,10 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
         {
             if (WM_MouseEnterMessage == -1)
             {
-                WM_MouseEnterMessage = RegisterWindowMessage("WinFormsMouseEnter");
+                // Mono has no user32 RegisterWindowMessage; there -2, which matches no message,
+                // leaves MouseEnter unraised.
+                try { WM_MouseEnterMessage = RegisterWindowMessage("WinFormsMouseEnter"); }
+                catch (EntryPointNotFoundException) { WM_MouseEnterMessage = -2; }
             }
 
             return WM_MouseEnterMessage;

@@ -178,10 +178,10 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
         {
             List<ToolboxItem> list = new List<ToolboxItem>();
             // Only non-null entries are copied into the returned collection, in list order.
-            foreach (ToolboxItem item in MyListBox.Items)
+            foreach (DGLListBoxItem item in MyListBox.Items)
             {
-                if (item != null)
-                    list.Add(item);
+                if (item.Value != null)
+                    list.Add((ToolboxItem)item.Value);
             }
             return new ToolboxItemCollection(list.ToArray());
         }

@@ -1795,8 +1795,8 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 			Point pt = new Point(0, 0);
 
 			// Computing needed metrics (without potential slot for vertical or horizontal scrollbar)
-			int verScrollWidth  = GetSystemMetrics(2 /*SM_CXVSCROLL*/);
-			int horScrollHeight = GetSystemMetrics(3 /*SM_CYHSCROLL*/);
+			int verScrollWidth  = SystemInformation.VerticalScrollBarWidth;
+			int horScrollHeight = SystemInformation.HorizontalScrollBarHeight;
 
 			columnsCount = 1;
 			itemsOnFirstColumn = 0;

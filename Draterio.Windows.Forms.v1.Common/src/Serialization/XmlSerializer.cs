@@ -114,7 +114,7 @@ namespace Draterio.Windows.Forms.v1.Common
                 if (IsSimple(MyProperty.PropertyType, MyProperty.Converter))
                 {
                     if (MyProperty.IsReadOnly) continue;
-                    MyChild.InnerText = MyProperty.Converter.ConvertToInvariantString(MyValue);
+                    MyChild.InnerText = ToText(MyValue, MyProperty.Converter);
                 }
                 else if (MyValue is IList)
                 {
@@ -141,12 +141,25 @@ namespace Draterio.Windows.Forms.v1.Common
                 XmlElement MyItemElement = MyElement.OwnerDocument.CreateElement(ItemName);
                 TypeConverter MyConverter = TypeDescriptor.GetConverter(MyItem);
                 if (IsSimple(MyItem.GetType(), MyConverter))
-                    MyItemElement.InnerText = MyConverter.ConvertToInvariantString(MyItem);
+                    MyItemElement.InnerText = ToText(MyItem, MyConverter);
                 else
                     WriteProperties(MyItem, MyItemElement, false, MyDepth + 1);
                 MyElement.AppendChild(MyItemElement);
             }
             return true;
+        }
+
+        /// <summary>
+        /// The invariant text of a value; an enum value that has several names is written by the
+        /// first name declared for it.
+        /// </summary>
+        private static string ToText(object MyValue, TypeConverter MyConverter)
+        {
+            Type MyType = MyValue.GetType();
+            if (MyType.IsEnum && !MyType.IsDefined(typeof(FlagsAttribute), false))
+                foreach (System.Reflection.FieldInfo MyField in MyType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                    if (MyField.GetValue(null).Equals(MyValue)) return MyField.Name;
+            return MyConverter.ConvertToInvariantString(MyValue);
         }
 
         private static bool IsFrameworkType(Type MyType)

@@ -11,7 +11,7 @@ namespace Draterio.Windows.Forms.v1.Common
     /// An image drawn behind a control's content: placed by ImageAlign and moved by ImageIndent,
     /// or stretched or tiled (SizeMode), at ImageSize (the image's own size when empty), made
     /// transparent by Alpha (255 = opaque), tinted by FilterColor and changed by ImageEffect.
-    /// The image with its effects is prepared once and again after RefreshBitmap.
+    /// The image with its effects is prepared when first painted and again after RefreshBitmap.
     /// </summary>
     [Serializable, TypeConverter(typeof(StyleConverter))]
     public class BackgroundImageStyle : IRefreshable, IDefault, IDisposable, ICloneable
@@ -49,11 +49,12 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// A change of the image or its effects prepares the image again and repaints.
+        /// A change of the image or its effects drops the prepared image (the next paint prepares
+        /// it again) and repaints.
         /// </summary>
         private void Changed()
         {
-            RefreshBitmap();
+            Dispose();
             DoRefresh();
         }
         #endregion
@@ -259,7 +260,7 @@ namespace Draterio.Windows.Forms.v1.Common
 
         private void Changed()
         {
-            RefreshBitmap();
+            Dispose();
             DoRefresh();
         }
         #endregion

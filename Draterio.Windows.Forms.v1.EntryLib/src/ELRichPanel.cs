@@ -118,6 +118,15 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             base.OnSizeChanged(e);
             UpdatePadding();
         }
+
+        /// <summary>
+        /// The header's text and buttons change sides.
+        /// </summary>
+        protected override void OnRightToLeftChanged(EventArgs e)
+        {
+            base.OnRightToLeftChanged(e);
+            DoRefresh();
+        }
         #endregion
 
         #region Footer Hints

@@ -557,13 +557,13 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 else if (PVisualStyle == TabVisualStyles.Office2007)
                     PTabCaptionStyle.BackgroundStyle.PaintOffice2007BackgroundPath(MyGraphics, MyShape, MyPath, POffice2007Scheme, Office2007BackgroundItem.Button,
                         MySelected ? ControlStates.Selected : MyState, false);
-                else if (PVisualStyle == TabVisualStyles.WindowsVista)
-                    ELButtonPresets.VistaBackground(PTabCaptionStyle.BackgroundStyle, MySelected ? ControlStates.Normal : MyState).PaintPath(MyGraphics, MyPath, MyShape, false);
                 else
                 {
                     ELStateStyle MyStateStyle = PTabCaptionStyle.StateStyles.GetStateStyle(MySelected ? ControlStates.Focus : MyState);
                     PaintStyle MyStyle = MyStateStyle == null ? PTabCaptionStyle.BackgroundStyle : MyStateStyle.ApplyTo(PTabCaptionStyle.BackgroundStyle);
                     MyStyle.PaintPath(MyGraphics, MyPath, MyShape, false);
+                    // Vista captions are the custom ones under a glass highlight.
+                    if (PVisualStyle == TabVisualStyles.WindowsVista) ELButtonPresets.PaintGlass(MyGraphics, MyPath, MyShape);
                 }
                 using (Pen MyPen = new Pen(PBorderColor))
                     MyGraphics.DrawPath(MyPen, MyPath);

@@ -1211,7 +1211,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 					PaintStyle MyPaintStyle = null;
 					BorderStyle MyBorderStyle = null;
 					Pen MyForePen = null;
-					if(MyNode.CheckType == NLTreeViewCheckTypes.CheckBox){
+					if(MyNode.CheckType == NLTreeNodeCheckTypes.CheckBox){
 						// Check and border styles are cloned per node so node overrides stay
 						// local; the clones and pen are disposed at the end of the loop body.
 						MyPaintStyle = (PaintStyle)PNodeStyle.CheckBoxStyle.BackgroundStyle.Clone();
@@ -1229,7 +1229,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 						if(MyNode.CheckStyle.ForeColor != Color.Empty)
 							MyForePen.Color = MyNode.CheckStyle.ForeColor;
 					}
-					if(MyNode.CheckType == NLTreeViewCheckTypes.CheckBox){
+					if(MyNode.CheckType == NLTreeNodeCheckTypes.CheckBox){
 						if(PNodeStyle.ItemVisualStyle == TreeViewItemVisualStyles.System)
 							DrawSystemCheckBox(g, MyCheckBounds, MyNode.CheckState);
 						else{
@@ -2087,7 +2087,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 						MyCheckState = CheckState.Unchecked;
 						break;
 					case 1:
-						if(MyNode.CheckType == NLTreeViewCheckTypes.CheckBox)
+						if(MyNode.CheckType == NLTreeNodeCheckTypes.CheckBox)
 							MyCheckState = CheckState.Indeterminate;
 						else
 							MyCheckState = CheckState.Unchecked;
@@ -2702,7 +2702,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 		/// A check box toggles; a radio button can only be turned on by clicking.
 		/// </summary>
 		protected virtual void OnCheckBoxClick(NLTreeNode node){
-			if(node.CheckType == NLTreeViewCheckTypes.CheckBox)
+			if(node.CheckType == NLTreeNodeCheckTypes.CheckBox)
 				node.Checked = !node.Checked;
 			else
 				if(!node.Checked)

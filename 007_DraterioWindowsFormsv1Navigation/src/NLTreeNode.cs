@@ -520,7 +520,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 				txtBox.Bounds = PLabelBounds;
 				txtBox.Left = txtBox.Left - TreeView.HorizontalValue;
 				txtBox.Top = txtBox.Top - TreeView.VerticalValue;
-				txtBox.BorderStyle = BorderStyle.None;
+				txtBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
 				txtBox.Multiline = true;
 
 				// The font is chosen in this order: the tree font, then this node's default text

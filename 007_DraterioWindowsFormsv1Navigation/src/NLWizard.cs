@@ -628,10 +628,10 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                         form.Close();
                     }
                 }
-                NLWizardEventArgs e = new NLWizardEventArgs(PActivePage);
+                NLWizardEventArgs canceledArgs = new NLWizardEventArgs(PActivePage);
                 if (Canceled != null)
                 {
-                    Canceled(this, e);
+                    Canceled(this, canceledArgs);
                 }
             }
         }

@@ -117,6 +117,13 @@ namespace Common.Tests
                 Assert.Null(clicked);
                 panel.Press(new Point(20, 15));
                 Assert.Null(clicked);
+
+                // A captioned button is as wide as its caption, so its left part takes clicks too.
+                HeaderButton captioned = new HeaderButton();
+                captioned.TextStyle.Text = "Remove the picture";
+                panel.HeaderStyle.ButtonStyle.Buttons.Add(captioned);
+                panel.Press(new Point(200 - 4 - 24 - 2 - 40, 15));
+                Assert.Same(captioned, clicked);
             }
         }
 

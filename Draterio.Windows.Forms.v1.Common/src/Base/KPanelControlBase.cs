@@ -208,8 +208,9 @@ namespace Draterio.Windows.Forms.v1.Common
         }
 
         /// <summary>
-        /// The header buttons stand right-aligned in the header (left-aligned right to left), each
-        /// a square of the header height less 6 pixels, 2 pixels apart.
+        /// The header buttons stand right-aligned in the header (left-aligned right to left), 2
+        /// pixels apart, each as high as the header less 6 pixels: a square, or wide enough for its
+        /// caption and image when it has a caption.
         /// </summary>
         private Dictionary<HeaderButton, Rectangle> GetHeaderButtonRectangles()
         {
@@ -219,11 +220,18 @@ namespace Draterio.Windows.Forms.v1.Common
             int MySide = Math.Max(8, MyHeight - 6);
             int MyTop = (MyHeight - MySide) / 2;
             bool MyRightToLeft = RightToLeft == RightToLeft.Yes;
-            int MyX = MyRightToLeft ? 4 : Width - 4 - MySide;
+            int MyEdge = MyRightToLeft ? 4 : Width - 4;
             foreach (HeaderButton MyButton in PHeaderStyle.ButtonStyle.Buttons)
             {
-                MyRectangles[MyButton] = new Rectangle(MyX, MyTop, MySide, MySide);
-                MyX += MyRightToLeft ? MySide + 2 : -(MySide + 2);
+                int MyWidth = MySide;
+                if (!string.IsNullOrEmpty(MyButton.TextStyle.Text))
+                {
+                    using (Bitmap MyBitmap = new Bitmap(1, 1))
+                    using (Graphics MyGraphics = Graphics.FromImage(MyBitmap))
+                        MyWidth = Math.Max(MySide, MyButton.TextStyle.CalculateTextImageContentSize(MyGraphics, MyButton.ForegroundImageStyle.RealImageSize, RightToLeft).Width + 6);
+                }
+                MyRectangles[MyButton] = new Rectangle(MyRightToLeft ? MyEdge : MyEdge - MyWidth, MyTop, MyWidth, MySide);
+                MyEdge += MyRightToLeft ? MyWidth + 2 : -(MyWidth + 2);
             }
             return MyRectangles;
         }

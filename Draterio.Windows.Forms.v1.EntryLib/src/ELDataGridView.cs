@@ -140,18 +140,21 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         }
 
         /// <summary>
-        /// The user's CellPainting handlers run first; a cell they leave unhandled is painted here.
+        /// Header cells (column headers and the corner) are the grid's own, painted from HeaderStyle without raising
+        /// CellPainting. For the other cells the user's CellPainting handlers run first, and a
+        /// selected cell they leave unhandled gets the selection style.
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
-            base.OnCellPainting(e);
-            if (e.Handled) return;
-            if (e.RowIndex == -1 && e.ColumnIndex >= 0)
+            if (e.RowIndex == -1)
             {
                 PaintColumnHeader(e);
                 e.Handled = true;
+                return;
             }
-            else if (e.RowIndex >= 0 && (e.State & DataGridViewElementStates.Selected) != 0)
+            base.OnCellPainting(e);
+            if (e.Handled) return;
+            if (e.RowIndex >= 0 && (e.State & DataGridViewElementStates.Selected) != 0)
             {
                 PaintSelectedCell(e);
                 e.Handled = true;

@@ -90,6 +90,33 @@ namespace EntryLib.Tests
         }
 
         [Fact]
+        public void GridHeadersArePaintedByTheGridAndCellsByCellPaintingHandlers()
+        {
+            // SelleVel's GrdBackupJobs_CellPainting unboxes e.Value of column 2 as an int, which
+            // a header cell (its text) is not.
+            using (Form MyForm = new Form())
+            {
+                ELDataGridView MyGrid = new ELDataGridView();
+                MyGrid.Size = new Size(200, 100);
+                MyGrid.AllowUserToAddRows = false;
+                MyGrid.Columns.Add("Progress", "Progress");
+                MyGrid.Rows.Add(40);
+                MyForm.Controls.Add(MyGrid);
+                bool MyHeaderSeen = false, MyCellSeen = false;
+                MyGrid.CellPainting += delegate(object sender, DataGridViewCellPaintingEventArgs e)
+                {
+                    if (e.RowIndex == -1) MyHeaderSeen = true;
+                    else if (e.ColumnIndex == 0) MyCellSeen = true;
+                };
+                MyForm.Show();
+                using (Bitmap MyBitmap = new Bitmap(200, 100))
+                    MyGrid.DrawToBitmap(MyBitmap, new Rectangle(0, 0, 200, 100));
+                Assert.False(MyHeaderSeen);
+                Assert.True(MyCellSeen);
+            }
+        }
+
+        [Fact]
         public void ProgressValueStopsAtMaximum()
         {
             // FrmRestore adds 5 at a time and finishes when Value == Maximum.

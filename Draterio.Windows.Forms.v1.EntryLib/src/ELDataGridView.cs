@@ -140,9 +140,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         }
 
         /// <summary>
-        /// Header cells (column headers and the corner) are the grid's own, painted from HeaderStyle without raising
-        /// CellPainting. For the other cells the user's CellPainting handlers run first, and a
-        /// selected cell they leave unhandled gets the selection style.
+        /// Header cells (column headers and the corner) are the grid's own, painted from
+        /// HeaderStyle without raising CellPainting. For the other cells the user's CellPainting
+        /// handlers run first, and a selected cell they leave unhandled gets the selection style.
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {

@@ -100,13 +100,13 @@ namespace EntryLib.Tests
                 MyGrid.Size = new Size(200, 100);
                 MyGrid.AllowUserToAddRows = false;
                 MyGrid.Columns.Add("Progress", "Progress");
-                MyGrid.Rows.Add(40);
+                MyGrid.Rows.Add(new object[] { 40 });
                 MyForm.Controls.Add(MyGrid);
                 bool MyHeaderSeen = false, MyCellSeen = false;
                 MyGrid.CellPainting += delegate(object sender, DataGridViewCellPaintingEventArgs e)
                 {
                     if (e.RowIndex == -1) MyHeaderSeen = true;
-                    else if (e.ColumnIndex == 0) MyCellSeen = true;
+                    else if (e.ColumnIndex == 0 && (int)e.Value == 40) MyCellSeen = true;
                 };
                 MyForm.Show();
                 using (Bitmap MyBitmap = new Bitmap(200, 100))

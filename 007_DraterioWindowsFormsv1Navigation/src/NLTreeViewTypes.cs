@@ -25,14 +25,14 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 	}
 
 	/// <summary>
-	/// Where the description text stands: After and Below stack it under the text, Right puts it
-	/// on the same row.
+	/// Where the description text stands: Right (also named After) on the same row after the
+	/// text, Below under it.
 	/// </summary>
 	public enum NLTreeNodeDescriptionTextAlignment
 	{
-		After,
-		Below,
-		Right
+		Right = 0,
+		After = Right,
+		Below = 1
 	}
 
 	/// <summary>

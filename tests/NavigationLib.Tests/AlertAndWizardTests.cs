@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
+using Draterio.Windows.Forms.v1.Common;
 using Draterio.Windows.Forms.v1.NavigationLib;
 using Xunit;
 
@@ -10,7 +13,7 @@ namespace NavigationLib.Tests
 {
     /// <summary>
     /// NLAlert and NLWizard are refused by the licence check when created from here; these tests
-    /// run on the alert items and cells and on the wizard style they use.
+    /// run on the alert items and cells and on the predefined styles.
     /// </summary>
     public class AlertAndWizardTests
     {
@@ -50,17 +53,51 @@ namespace NavigationLib.Tests
             Assert.Equal(new Point(100, 0), cells[cells.Count - 1].Location);
         }
 
+        /// <summary>
+        /// Every element of the predefined style files names a property of the styled type, and
+        /// the files take effect when applied.
+        /// </summary>
         [Fact]
-        public void AWizardStyleIsDefaultUntilOneOfItsPartsChanges()
+        public void ThePredefinedStylesNameRealPropertiesAndApply()
         {
-            NLWizardStyle style = new NLWizardStyle();
-            Assert.True(style.IsDefault);
+            string[] names = typeof(AlertAndWizardTests).Assembly.GetManifestResourceNames()
+                .Where(n => n.StartsWith("NLStepNavigator_") || n.StartsWith("NLWizard_")).ToArray();
+            Assert.Equal(24, names.Length);
+            foreach (string name in names)
+            {
+                XmlElement styleClass = Load(name).DocumentElement["Class"];
+                Type type = typeof(NLStepNavigator).Assembly.GetType(styleClass.GetAttribute("Type"));
+                Assert.NotNull(type);
+                AssertNamesProperties(type, styleClass, name);
+            }
 
-            style.FooterStyle.Height = 60;
+            NLStepNavigator navigator = new NLStepNavigator();
+            XmlSerializer.DeSerializeObjectFromXML(navigator, Load("NLStepNavigator_Office2007ModernBlue.xml"));
+            Assert.Equal(ControlVisualStyles.Office2007, navigator.VisualStyle);
+            Assert.Equal(Office2007Schemes.ModernBlue, navigator.Office2007Scheme);
 
-            Assert.False(style.IsDefault);
-            Assert.True(style.ShouldSerializeFooterStyle());
-            Assert.False(style.ShouldSerializeInteriorPageStyle());
+            NLWizardStyle wizardStyle = new NLWizardStyle();
+            XmlSerializer.DeSerializeObjectFromXML(wizardStyle, Load("NLWizard_CoolBlue.xml").DocumentElement["Class"]["WizardStyle"]);
+            Assert.Equal(Color.SteelBlue, wizardStyle.FooterStyle.BorderColor);
+            Assert.True(wizardStyle.InteriorPageStyle.HeaderTitleTextStyle.Font.Bold);
+        }
+
+        private static XmlDocument Load(string name)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(typeof(AlertAndWizardTests).Assembly.GetManifestResourceStream(name));
+            return document;
+        }
+
+        private static void AssertNamesProperties(Type type, XmlElement element, string file)
+        {
+            foreach (XmlElement child in element.ChildNodes.OfType<XmlElement>())
+            {
+                PropertyDescriptor property = TypeDescriptor.GetProperties(type)[child.Name];
+                Assert.True(property != null, file + ": " + type.Name + " has no " + child.Name);
+                if (child.ChildNodes.OfType<XmlElement>().Any())
+                    AssertNamesProperties(property.PropertyType, child, file);
+            }
         }
     }
 }

@@ -22,6 +22,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         {
             PTextStyle.Parent = this;
             PForegroundImageStyle.Parent = this;
+            // As a standard label, the text wraps in the label's width (MainMenu's description,
+            // the login dialog's large captions).
+            PTextStyle.TextWrap = true;
             // A label takes no focus; clicks still reach Click.
             SetStyle(ControlStyles.Selectable, false);
             TabStop = false;

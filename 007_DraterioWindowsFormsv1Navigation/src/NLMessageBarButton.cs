@@ -44,7 +44,6 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		internal Rectangle MyButtonRectangle = Rectangle.Empty;
 		internal ControlStates MyControlState = ControlStates.Normal;
 		internal GraphicsPath MyGraphicsPath = new GraphicsPath();
-		internal List<KRichToolTip> MyRichToolTipExtenders = new List<KRichToolTip>();
 
 		public NLMessageBarButton()
 		{
@@ -60,6 +59,14 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		public void DoRefresh(Rectangle RefreshRactangle)
 		{
 			if (Parent != null) Parent.DoRefresh(RefreshRactangle);
+		}
+
+		/// <summary>
+		/// The KRichToolTips that hold a tool tip for this button; the bar shows and hides it.
+		/// </summary>
+		internal List<KRichToolTip> MyRichToolTipExtenders
+		{
+			get { return KRichToolTip.FindRichToolTips(this); }
 		}
 
 		#region Properties

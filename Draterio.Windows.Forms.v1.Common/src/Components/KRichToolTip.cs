@@ -171,6 +171,21 @@ namespace Draterio.Windows.Forms.v1.Common
             }
             return null;
         }
+
+        /// <summary>
+        /// The live KRichToolTips that hold an item for the target; a host of buttons that are not
+        /// controls (NLMessageBar) asks each of them for its button's tool tip.
+        /// </summary>
+        public static List<KRichToolTip> FindRichToolTips(object target)
+        {
+            List<KRichToolTip> MyToolTips = new List<KRichToolTip>();
+            lock (MyInstances)
+            {
+                foreach (KRichToolTip MyToolTip in MyInstances)
+                    if (MyToolTip.MyItems.ContainsKey(target)) MyToolTips.Add(MyToolTip);
+            }
+            return MyToolTips;
+        }
         #endregion
 
         #region Show and Hide

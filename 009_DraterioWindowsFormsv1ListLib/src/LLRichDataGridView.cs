@@ -238,26 +238,25 @@ namespace Draterio.Windows.Forms.v1.ListLib
             if (DataSource != null && BindingContext != null)
                 Manager = BindingContext[DataSource, DataMember] as CurrencyManager;
             if (IsCurrentCellInEditMode) EndEdit();
+            bool[] Shown = new bool[Rows.Count];
+            int FirstShown = -1;
+            foreach (DataGridViewRow Row in Rows)
+            {
+                Shown[Row.Index] = Row.IsNewRow || PassesFilters(Row);
+                if (Shown[Row.Index] && FirstShown < 0 && !Row.IsNewRow) FirstShown = Row.Index;
+            }
+            // Mono hides no row at the currency manager's position, suspended or not: the
+            // position moves to a row that stays shown.
+            if (Manager != null && FirstShown >= 0 && Manager.Position >= 0 && Manager.Position < Shown.Length && !Shown[Manager.Position])
+                Manager.Position = FirstShown;
             if (Manager != null) Manager.SuspendBinding();
             try
             {
                 foreach (DataGridViewRow Row in Rows)
                 {
-                    if (Row.IsNewRow) continue;
-                    bool Visible = true;
-                    foreach (KeyValuePair<DataGridViewColumn, LLRichDataGridViewFilter> Pair in MyFilters)
-                    {
-                        if (Pair.Value.IsActive && Pair.Key.DataGridView == this && !Pair.Value.Matches(Row.Cells[Pair.Key.Index].FormattedValue))
-                        {
-                            Visible = false;
-                            break;
-                        }
-                    }
-                    if (Row.Visible != Visible)
-                    {
-                        if (!Visible && CurrentCell != null && CurrentCell.RowIndex == Row.Index) CurrentCell = null;
-                        Row.Visible = Visible;
-                    }
+                    if (Row.IsNewRow || Row.Visible == Shown[Row.Index]) continue;
+                    if (!Shown[Row.Index] && CurrentCell != null && CurrentCell.RowIndex == Row.Index) CurrentCell = null;
+                    Row.Visible = Shown[Row.Index];
                 }
             }
             finally
@@ -265,6 +264,14 @@ namespace Draterio.Windows.Forms.v1.ListLib
                 if (Manager != null) Manager.ResumeBinding();
             }
             InvalidateColumnHeaders();
+        }
+
+        private bool PassesFilters(DataGridViewRow Row)
+        {
+            foreach (KeyValuePair<DataGridViewColumn, LLRichDataGridViewFilter> Pair in MyFilters)
+                if (Pair.Value.IsActive && Pair.Key.DataGridView == this && !Pair.Value.Matches(Row.Cells[Pair.Key.Index].FormattedValue))
+                    return false;
+            return true;
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -343,9 +350,9 @@ namespace Draterio.Windows.Forms.v1.ListLib
         public string ExportToCSV(bool includeHeaders)
         {
             List<DataGridViewColumn> Visible = new List<DataGridViewColumn>();
-            for (DataGridViewColumn Column = Columns.GetFirstColumn(DataGridViewElementStates.Visible); Column != null;
-                Column = Columns.GetNextColumn(Column, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
-                Visible.Add(Column);
+            foreach (DataGridViewColumn Column in Columns)
+                if (Column.Visible) Visible.Add(Column);
+            Visible.Sort(delegate(DataGridViewColumn A, DataGridViewColumn B) { return A.DisplayIndex.CompareTo(B.DisplayIndex); });
             StringBuilder Result = new StringBuilder();
             if (includeHeaders)
             {

@@ -44,6 +44,16 @@ public class ComboTests
     }
 
     [Fact]
+    public void TheLicenceCheckedControlsRefuseOutsideListLibWhileTheCombosBuildTheirLists()
+    {
+        Assert.Throws<System.ComponentModel.LicenseException>(() => new LLListBox());
+        Assert.Throws<System.ComponentModel.LicenseException>(() => new LLTimeLineList());
+        Assert.Throws<System.ComponentModel.LicenseException>(() => new LLGridPrintDocument());
+        Assert.Throws<System.ComponentModel.LicenseException>(() => new LLCarousel());
+        using (LLComboBox Combo = new LLComboBox()) Assert.Empty(Combo.Items);
+    }
+
+    [Fact]
     public void APickRaisesSelectedIndexChangedOnceAndArrowKeysStayInTheList()
     {
         using (KeyedCombo Combo = ComboOf(3))

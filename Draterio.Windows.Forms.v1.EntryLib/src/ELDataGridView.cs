@@ -121,6 +121,17 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             SetHeaderState(ref MyPressedColumn, -2);
         }
 
+        /// <summary>
+        /// Mono's grid moves the current cell to the first row whenever its parent changes, even
+        /// unbound; an unbound grid taken out of a drop-down keeps the row that was picked.
+        /// </summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            DataGridViewCell MyCell = DataSource == null ? CurrentCell : null;
+            base.OnBindingContextChanged(e);
+            if (MyCell != null && MyCell.DataGridView == this && CurrentCell != MyCell) CurrentCell = MyCell;
+        }
+
         private void SetHeaderState(ref int Column, int Value)
         {
             if (Column == Value) return;

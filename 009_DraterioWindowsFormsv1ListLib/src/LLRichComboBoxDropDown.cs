@@ -45,7 +45,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             int Height = Math.Min(Math.Max(1, PDataGridView.Rows.Count), MaxItems) * RowHeight + 4
                 + (PDataGridView.ColumnHeadersVisible ? PDataGridView.ColumnHeadersHeight : 0)
                 + (PHeaderStyle.Visible ? PHeaderStyle.Height : 0) + (PFooterStyle.Visible ? PFooterStyle.Height : 0);
-            int Width = PDataGridView.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + SystemInformation.VerticalScrollBarWidth + 6;
+            int Width = PDataGridView.GetShownColumnsWidth(false) + SystemInformation.VerticalScrollBarWidth + 6;
             return new Size(Width, Height);
         }
 

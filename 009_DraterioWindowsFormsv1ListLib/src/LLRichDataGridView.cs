@@ -45,6 +45,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
         private int MyUpdateCount;
         private int MyHotRow = -1;
         private int MyHotHeader = -1;
+        private int MyStyledRow = -1;
         private KDropDownContainer MyDropDownContainer;
         #endregion
 
@@ -406,10 +407,10 @@ namespace Draterio.Windows.Forms.v1.ListLib
             base.OnRowPrePaint(e);
             if (PVisualStyle == DataGridViewVisualStyles.Standard || e.RowIndex < 0) return;
             Rectangle RowBounds = new Rectangle(e.RowBounds.X + (RowHeadersVisible ? RowHeadersWidth : 0), e.RowBounds.Y,
-                Math.Min(e.RowBounds.Width, Columns.GetColumnsWidth(DataGridViewElementStates.Visible) - HorizontalScrollingOffset), e.RowBounds.Height - 1);
+                Math.Min(e.RowBounds.Width, GetShownColumnsWidth(false) - HorizontalScrollingOffset), e.RowBounds.Height - 1);
             if (!PFrozenBackgroundStyle.IsDefault)
             {
-                int FrozenWidth = Columns.GetColumnsWidth(DataGridViewElementStates.Visible | DataGridViewElementStates.Frozen);
+                int FrozenWidth = GetShownColumnsWidth(true);
                 if (FrozenWidth > 0) PFrozenBackgroundStyle.Paint(e.Graphics, new Rectangle(RowBounds.X, RowBounds.Y, FrozenWidth, RowBounds.Height + 1));
             }
             bool Selected = (e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected;
@@ -428,6 +429,30 @@ namespace Draterio.Windows.Forms.v1.ListLib
                 State.BorderStyle.Paint(e.Graphics, Area);
             }
             e.PaintParts &= ~(DataGridViewPaintParts.SelectionBackground | DataGridViewPaintParts.Background);
+            MyStyledRow = e.RowIndex;
+        }
+
+        /// <summary>
+        /// The width of the visible (or visible frozen) columns, summed here because Mono's
+        /// Columns.GetColumnsWidth always gives 0.
+        /// </summary>
+        internal int GetShownColumnsWidth(bool FrozenOnly)
+        {
+            int Width = 0;
+            foreach (DataGridViewColumn Column in Columns)
+                if (Column.Visible && (Column.Frozen || !FrozenOnly)) Width += Column.Width;
+            return Width;
+        }
+
+        /// <summary>
+        /// The parts left out for a styled row leave out its header's background too (Mono fills
+        /// it white), so the header is drawn again.
+        /// </summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (MyStyledRow == e.RowIndex && RowHeadersVisible) e.PaintHeader(false);
+            MyStyledRow = -1;
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)

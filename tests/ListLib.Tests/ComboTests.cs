@@ -118,6 +118,11 @@ public class ComboTests
             Assert.Equal(-1, Combo.SelectedIndex);
             Assert.Equal("", Combo.Text);
 
+            // The drop-down is wide enough for every column.
+            Combo.ShowDropDown();
+            Assert.True(Combo.DataGridView.Parent.Width >= Key.Width + Name.Width);
+            Combo.CloseDropDown();
+
             Assert.Throws<ArgumentOutOfRangeException>(() => Combo.SelectedIndex = 2);
             Assert.Throws<ArgumentException>(() => Combo.DisplayColumn = new DataGridViewTextBoxColumn());
         }

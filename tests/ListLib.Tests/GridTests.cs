@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Windows.Forms;
+using Draterio.Windows.Forms.v1.Common;
 using Draterio.Windows.Forms.v1.ListLib;
 using Xunit;
 
@@ -73,6 +75,27 @@ public class GridTests
             Assert.Equal("Alpine Traders,Germany\r\nCedar Mill,germany\r\n", Orders.ExportToCSV(false));
             Name.Visible = false;
             Assert.Equal("Country\r\nGermany\r\ngermany\r\n", Orders.ExportToCSV(true));
+        }
+    }
+
+    [Fact]
+    public void TheSelectedRowIsDrawnInItsSelectionStyleUnderAHeaderOfItsOwn()
+    {
+        DataGridViewColumn Name, Country;
+        using (LLRichDataGridView Orders = Grid(out Name, out Country))
+        using (Bitmap Shot = new Bitmap(300, 120))
+        {
+            Orders.Size = Shot.Size;
+            Orders.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Orders.SelectionStyle.SelectedStyle.BackgroundStyle.PaintType = PaintTypes.Solid;
+            Orders.SelectionStyle.SelectedStyle.BackgroundStyle.SolidColor = Color.Red;
+            Orders.Rows[1].Selected = true;
+            Orders.DrawToBitmap(Shot, new Rectangle(Point.Empty, Shot.Size));
+
+            Rectangle Row = Orders.GetRowDisplayRectangle(1, false);
+            Color InRow = Shot.GetPixel(Orders.RowHeadersWidth + Name.Width + Country.Width - 4, Row.Y + 3);
+            Assert.Equal(Color.Red.ToArgb(), InRow.ToArgb());
+            Assert.NotEqual(Color.White.ToArgb(), Shot.GetPixel(3, Row.Y + 3).ToArgb());
         }
     }
 }

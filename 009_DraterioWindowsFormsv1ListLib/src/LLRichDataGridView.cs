@@ -309,6 +309,16 @@ namespace Draterio.Windows.Forms.v1.ListLib
         }
 
         /// <summary>
+        /// A click on a filter glyph does not sort the column (Mono sorts from the click itself).
+        /// </summary>
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            Rectangle Header = GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+            if (HasFilter(e.ColumnIndex) && GetFilterGlyphRectangle(e.ColumnIndex).Contains(Header.X + e.X, Header.Y + e.Y)) return;
+            base.OnColumnHeaderMouseClick(e);
+        }
+
+        /// <summary>
         /// Offers "(All)" and each distinct shown text of the column; the choice becomes the
         /// column's filter value.
         /// </summary>

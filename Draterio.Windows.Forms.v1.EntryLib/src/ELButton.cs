@@ -184,7 +184,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             switch (PVisualStyle)
             {
                 case ButtonVisualStyles.Office2007:
-                    PaintSurface(MyGraphics, MyBounds, PBackgroundStyle, PBorderStyle, true, Office2007BackgroundItem.Button, MyState);
+                    // A focused Office button keeps its normal colours; only its border shows the focus.
+                    PaintSurface(MyGraphics, MyBounds, PBackgroundStyle, PBorderStyle, true, Office2007BackgroundItem.Button,
+                        MyState == ControlStates.Focus ? ControlStates.Normal : MyState);
                     break;
                 case ButtonVisualStyles.Default:
                 case ButtonVisualStyles.Normal:

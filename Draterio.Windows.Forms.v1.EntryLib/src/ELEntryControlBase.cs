@@ -128,6 +128,16 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             LayoutParts();
         }
 
+        /// <summary>
+        /// Lays the parts out again after a layout pass, such as the form's automatic scaling,
+        /// which also moves and sizes the editor.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (!MyLayingOut) LayoutParts();
+        }
+
         protected override void OnRightToLeftChanged(EventArgs e)
         {
             base.OnRightToLeftChanged(e);
@@ -146,6 +156,21 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         /// its border, from the far edge inwards) and the editor, centred in what is left.
         /// </summary>
         internal void LayoutParts()
+        {
+            MyLayingOut = true;
+            try
+            {
+                LayoutPartsCore();
+            }
+            finally
+            {
+                MyLayingOut = false;
+            }
+        }
+
+        private bool MyLayingOut;
+
+        private void LayoutPartsCore()
         {
             Rectangle MyBounds = ClientRectangle;
             bool MyRightToLeft = RightToLeft == RightToLeft.Yes;
@@ -528,21 +553,14 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             }
             MyGraphics.SmoothingMode = MyOldMode;
 
-            Rectangle MyInner = MyBorder.GetInnerRectangle(MyRect);
-            Rectangle MySign = PCaptionStyle.SignImageStyle.GetBounds(MyInner, RightToLeft);
-            if (!MySign.IsEmpty && !IsFlashing(FlashParts.Sign))
-                PCaptionStyle.SignImageStyle.Paint(MyGraphics, MyInner, RightToLeft);
-            Rectangle MyTextBounds = Rectangle.Inflate(MyInner, -2, 0);
-            if (!MySign.IsEmpty && MySign.IntersectsWith(MyTextBounds))
-            {
-                if (MySign.Left > MyTextBounds.Left + MyTextBounds.Width / 2)
-                    MyTextBounds.Width = Math.Max(0, MySign.Left - MyTextBounds.Left);
-                else
-                {
-                    MyTextBounds.Width = Math.Max(0, MyTextBounds.Right - MySign.Right);
-                    MyTextBounds.X = MySign.Right;
-                }
-            }
+            Rectangle MyInner = Rectangle.Inflate(MyBorder.GetInnerRectangle(MyRect), -2, 0);
+            ELSignImageStyle MySign = PCaptionStyle.SignImageStyle;
+            Size MySignSize = MySign.Image == null ? Size.Empty : MySign.ImageSize.IsEmpty ? MySign.Image.Size : MySign.ImageSize;
+            RelationItemsRectangles MyRectangles = PCaptionStyle.TextStyle.CalculateTextImageItemRectangle(MyGraphics,
+                PCaptionStyle.TextStyle.Text, MySignSize, MyInner, RightToLeft, MySign.ImageAlign);
+            if (!MyRectangles.ImageRectangle.IsEmpty && !IsFlashing(FlashParts.Sign))
+                MyGraphics.DrawImage(MySign.Image, MyRectangles.ImageRectangle);
+            Rectangle MyTextBounds = MyRectangles.TextRectangle;
             PCaptionStyle.TextStyle.Paint(MyGraphics, MyTextBounds, RightToLeft);
         }
 

@@ -150,24 +150,6 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         }
         public bool ShouldSerializeImageSize() { return !PImageSize.IsEmpty; }
 
-        /// <summary>
-        /// Where the sign is drawn inside a rectangle; empty when there is no image.
-        /// </summary>
-        internal Rectangle GetBounds(Rectangle Bounds, RightToLeft MyRightToLeft)
-        {
-            if (PImage == null) return Rectangle.Empty;
-            Size MySize = PImageSize.IsEmpty ? PImage.Size : PImageSize;
-            ContentAlignment MyAlign = PImageAlign;
-            if (MyRightToLeft == RightToLeft.Yes) MyAlign = ELLayout.Mirror(MyAlign);
-            return ELLayout.Align(Bounds, MySize, MyAlign, 2);
-        }
-
-        internal void Paint(Graphics MyGraphics, Rectangle Bounds, RightToLeft MyRightToLeft)
-        {
-            Rectangle MyImageBounds = GetBounds(Bounds, MyRightToLeft);
-            if (!MyImageBounds.IsEmpty)
-                MyGraphics.DrawImage(PImage, MyImageBounds);
-        }
     }
 
     /// <summary>
@@ -244,56 +226,10 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     }
 
     /// <summary>
-    /// Placing rectangles by a ContentAlignment.
+    /// Glyphs drawn on the buttons.
     /// </summary>
     internal static class ELLayout
     {
-        internal static Rectangle Align(Rectangle Bounds, Size MySize, ContentAlignment MyAlign, int Margin)
-        {
-            int x, y;
-            switch (MyAlign)
-            {
-                case ContentAlignment.TopLeft:
-                case ContentAlignment.MiddleLeft:
-                case ContentAlignment.BottomLeft:
-                    x = Bounds.Left + Margin; break;
-                case ContentAlignment.TopRight:
-                case ContentAlignment.MiddleRight:
-                case ContentAlignment.BottomRight:
-                    x = Bounds.Right - Margin - MySize.Width; break;
-                default:
-                    x = Bounds.Left + (Bounds.Width - MySize.Width) / 2; break;
-            }
-            switch (MyAlign)
-            {
-                case ContentAlignment.TopLeft:
-                case ContentAlignment.TopCenter:
-                case ContentAlignment.TopRight:
-                    y = Bounds.Top + Margin; break;
-                case ContentAlignment.BottomLeft:
-                case ContentAlignment.BottomCenter:
-                case ContentAlignment.BottomRight:
-                    y = Bounds.Bottom - Margin - MySize.Height; break;
-                default:
-                    y = Bounds.Top + (Bounds.Height - MySize.Height) / 2; break;
-            }
-            return new Rectangle(x, y, MySize.Width, MySize.Height);
-        }
-
-        internal static ContentAlignment Mirror(ContentAlignment MyAlign)
-        {
-            switch (MyAlign)
-            {
-                case ContentAlignment.TopLeft: return ContentAlignment.TopRight;
-                case ContentAlignment.TopRight: return ContentAlignment.TopLeft;
-                case ContentAlignment.MiddleLeft: return ContentAlignment.MiddleRight;
-                case ContentAlignment.MiddleRight: return ContentAlignment.MiddleLeft;
-                case ContentAlignment.BottomLeft: return ContentAlignment.BottomRight;
-                case ContentAlignment.BottomRight: return ContentAlignment.BottomLeft;
-            }
-            return MyAlign;
-        }
-
         /// <summary>
         /// A filled triangle pointing up or down, centred in a rectangle.
         /// </summary>

@@ -135,10 +135,12 @@ namespace Common.Tests
                 panel.Flash(1, 50, FlashParts.Header);
                 bool flashed = false;
                 Stopwatch watch = Stopwatch.StartNew();
-                while (watch.ElapsedMilliseconds < 600)
+                int header = 0;
+                while (!(flashed && header == Color.Red.ToArgb()) && watch.ElapsedMilliseconds < 5000)
                 {
                     Application.DoEvents();
-                    if (PixelAt(panel, 100, 15).ToArgb() == Color.Blue.ToArgb()) flashed = true;
+                    header = PixelAt(panel, 100, 15).ToArgb();
+                    if (header == Color.Blue.ToArgb()) flashed = true;
                     System.Threading.Thread.Sleep(5);
                 }
                 Assert.True(flashed);

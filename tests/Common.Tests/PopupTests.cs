@@ -10,10 +10,10 @@ namespace Common.Tests
 {
     public class PopupTests
     {
-        private static void Pump(int milliseconds)
+        private static void PumpUntil(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
+            while (!done() && watch.ElapsedMilliseconds < 5000)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
@@ -60,9 +60,10 @@ namespace Common.Tests
                 Assert.False(item.IsToolTipShowing);
 
                 item.ShowWithDelay(new Point(10, 10));
-                Pump(800);
+                Func<bool> shown = () => Application.OpenForms.Cast<Form>().Any(form => form.Visible && form.GetType().Name == "KRichToolTipWindow");
+                PumpUntil(shown);
                 Assert.True(item.IsToolTipShowing);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), form => form.Visible && form.GetType().Name == "KRichToolTipWindow");
+                Assert.True(shown());
                 item.Hide();
                 Assert.False(item.IsToolTipShowing);
             }

@@ -8,7 +8,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The caption part at the left of LLComboBox and LLRichComboBox.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLComboBoxCaptionStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -91,7 +91,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The edit box part of LLComboBox and LLRichComboBox, where the choice is shown.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLComboBoxEditBoxStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

@@ -7,7 +7,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// The filter of one LLRichDataGridView column (the grid's Filter extender property). While
     /// Value is set, only rows whose shown text in that column equals it stay visible.
     /// </summary>
-    [TypeConverter(typeof(LLStyleConverter))]
+    [TypeConverter(typeof(Common.StyleConverter))]
     public class LLRichDataGridViewFilter
     {
         internal LLRichDataGridView Parent;

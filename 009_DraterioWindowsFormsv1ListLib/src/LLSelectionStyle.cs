@@ -10,7 +10,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The style of a hot-tracked or selected LLListBox item.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLListBoxSelectionStyle : LLRichDataGridViewItemStyle, ICloneable
     {
         public new object Clone()
@@ -22,7 +22,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The style of a hot-tracked or selected list view item.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLListViewSelectionStyle : LLRichDataGridViewItemStyle, ICloneable
     {
         public new object Clone()

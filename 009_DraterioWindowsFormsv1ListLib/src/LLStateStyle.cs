@@ -9,7 +9,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// The colours an element takes in one state (hover, pressed, selected). Color.Empty leaves
     /// the element's own colour; the Update methods lay the set colours over a copy of a style.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLStateStyle : IRefreshable, IDefault, ICloneable
     {
         internal IRefreshable Parent;
@@ -175,7 +175,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The states of an LLTimeLineList item.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLTimeLineListItemStateStyles : IRefreshable, IDefault, ICloneable
     {
         internal IRefreshable Parent;

@@ -9,7 +9,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// <summary>
     /// The style of the item bars of LLTimeLineList.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class LLTimeLineListItemStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

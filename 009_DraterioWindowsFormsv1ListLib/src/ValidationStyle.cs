@@ -9,7 +9,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// How the cells of an entry column take typed text: as text (StringValidationStyle), as a
     /// number of NumericValidationStyle's type, or as a date and time; PasswordChar hides it.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class ValidationStyle : IDefault, ICloneable
     {
         private ValidationTypes PValidationType = ValidationTypes.String;
@@ -96,7 +96,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
     /// The rules of numeric values: their type decides the range and whether a sign or a
     /// decimal separator may be typed.
     /// </summary>
-    [Serializable, TypeConverter(typeof(LLStyleConverter))]
+    [Serializable, TypeConverter(typeof(StyleConverter))]
     public class NumericValidationStyle : IValidator, IDefault, ICloneable
     {
         private NumericTypes PNumericType = NumericTypes.Int32;

@@ -160,28 +160,8 @@ namespace Draterio.Windows.Forms.v1.EntryLib
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Rectangle MyBounds = new Rectangle(0, 0, Width, Height);
-            bool MyOffice2007 = PVisualStyle == ControlVisualStyles.Office2007;
-            using (GraphicsPath MyPath = PBorderStyle.GetGraphicsPath(MyBounds))
-            {
-                bool MyRaised = PBorderStyle.BorderType == BorderTypes.Raised;
-                if (MyOffice2007 && PBackgroundStyle.PaintType != PaintTypes.Transparent)
-                    PBackgroundStyle.PaintOffice2007BackgroundPath(e.Graphics, MyBounds, MyPath, POffice2007Scheme, Office2007BackgroundItem.Container, ControlStates.Normal, MyRaised);
-                else
-                    PBackgroundStyle.PaintPath(e.Graphics, MyPath, MyBounds, MyRaised);
-
-                if (!PBackgroundImageStyle.IsEmpty())
-                {
-                    e.Graphics.SetClip(MyPath);
-                    PBackgroundImageStyle.Paint(e.Graphics, PBorderStyle.GetInnerRectangle(MyBounds), RightToLeft, e.ClipRectangle);
-                    e.Graphics.ResetClip();
-                }
-
-                if (MyOffice2007)
-                    PBorderStyle.PaintOffice2007WithGraphicsPath(e.Graphics, MyPath, POffice2007Scheme, ControlStates.Normal);
-                else
-                    PBorderStyle.Paint(e.Graphics, MyBounds);
-            }
+            ELPanelPainter.Paint(e.Graphics, new Rectangle(0, 0, Width, Height), PBackgroundStyle, PBackgroundImageStyle, PBorderStyle,
+                PVisualStyle == ControlVisualStyles.Office2007, POffice2007Scheme, Office2007BackgroundItem.Container, RightToLeft, e.ClipRectangle, null);
             base.OnPaint(e);
         }
     }

@@ -193,29 +193,10 @@ namespace Draterio.Windows.Forms.v1.EntryLib
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics MyGraphics = e.Graphics;
-            Rectangle MyFrame = FrameRectangle;
-            bool MyOffice2007 = PVisualStyle == ControlVisualStyles.Office2007;
-            bool MyRaised = PBorderStyle.BorderType == BorderTypes.Raised;
-            using (GraphicsPath MyPath = PBorderStyle.GetGraphicsPath(MyFrame))
-            {
-                if (MyOffice2007 && PBackgroundStyle.PaintType != PaintTypes.Transparent)
-                    PBackgroundStyle.PaintOffice2007BackgroundPath(MyGraphics, MyFrame, MyPath, POffice2007Scheme, Office2007BackgroundItem.Panel, ControlStates.Normal, MyRaised);
-                else
-                    PBackgroundStyle.PaintPath(MyGraphics, MyPath, MyFrame, MyRaised);
-                if (!PBackgroundImageStyle.IsEmpty())
-                {
-                    MyGraphics.SetClip(MyPath);
-                    PBackgroundImageStyle.Paint(MyGraphics, PBorderStyle.GetInnerRectangle(MyFrame), RightToLeft, e.ClipRectangle);
-                    MyGraphics.ResetClip();
-                }
-                if (MyOffice2007)
-                    PBorderStyle.PaintOffice2007WithGraphicsPath(MyGraphics, MyPath, POffice2007Scheme, ControlStates.Normal);
-                else
-                    PBorderStyle.Paint(MyGraphics, MyFrame);
-            }
+            ELPanelPainter.Paint(e.Graphics, FrameRectangle, PBackgroundStyle, PBackgroundImageStyle, PBorderStyle,
+                PVisualStyle == ControlVisualStyles.Office2007, POffice2007Scheme, Office2007BackgroundItem.Panel, RightToLeft, e.ClipRectangle, null);
             if (PCaptionStyle.Visible)
-                PCaptionStyle.PaintCaption(MyGraphics, CaptionRectangle, RightToLeft, MyFlashState);
+                PCaptionStyle.PaintCaption(e.Graphics, CaptionRectangle, RightToLeft, MyFlashState);
             base.OnPaint(e);
         }
     }

@@ -291,28 +291,8 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         #region Painting
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics MyGraphics = e.Graphics;
-            Rectangle MyBounds = new Rectangle(0, 0, Width, Height);
-            bool MyOffice2007 = PVisualStyle == ControlVisualStyles.Office2007;
-            bool MyRaised = PBorderStyle.BorderType == BorderTypes.Raised;
-            using (GraphicsPath MyPath = PBorderStyle.GetGraphicsPath(MyBounds))
-            {
-                if (MyOffice2007 && PBackgroundStyle.PaintType != PaintTypes.Transparent)
-                    PBackgroundStyle.PaintOffice2007BackgroundPath(MyGraphics, MyBounds, MyPath, POffice2007Scheme, Office2007BackgroundItem.Panel, ControlStates.Normal, MyRaised);
-                else
-                    PBackgroundStyle.PaintPath(MyGraphics, MyPath, MyBounds, MyRaised);
-
-                MyGraphics.SetClip(MyPath);
-                if (!PBackgroundImageStyle.IsEmpty())
-                    PBackgroundImageStyle.Paint(MyGraphics, PBorderStyle.GetInnerRectangle(MyBounds), RightToLeft, e.ClipRectangle);
-                PaintContent(MyGraphics);
-                MyGraphics.ResetClip();
-
-                if (MyOffice2007)
-                    PBorderStyle.PaintOffice2007WithGraphicsPath(MyGraphics, MyPath, POffice2007Scheme, ControlStates.Normal);
-                else
-                    PBorderStyle.Paint(MyGraphics, MyBounds);
-            }
+            ELPanelPainter.Paint(e.Graphics, new Rectangle(0, 0, Width, Height), PBackgroundStyle, PBackgroundImageStyle, PBorderStyle,
+                PVisualStyle == ControlVisualStyles.Office2007, POffice2007Scheme, Office2007BackgroundItem.Panel, RightToLeft, e.ClipRectangle, PaintContent);
             base.OnPaint(e);
         }
 

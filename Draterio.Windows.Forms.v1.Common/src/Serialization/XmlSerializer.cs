@@ -23,7 +23,6 @@ namespace Draterio.Windows.Forms.v1.Common
     public static class XmlSerializer
     {
         public const string RootName = "KWFControlStyle";
-        public const string OtherRootName = "Style";
         public const string ClassName = "Class";
         public const string ItemName = "Item";
 

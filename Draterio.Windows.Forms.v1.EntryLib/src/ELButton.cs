@@ -132,7 +132,9 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         #region Behaviour
         /// <summary>
         /// A DropDown button opens its menu under itself (from its right edge when right to left);
-        /// then the dialog result is handed to the form and Click is raised.
+        /// then Click is raised and the dialog result handed to the form. Click comes first because
+        /// Mono closes a modal form as soon as its DialogResult is set, and a dialog's Ok handler
+        /// must still be able to cancel that close (as its FormClosing does on .NET).
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
@@ -143,12 +145,12 @@ namespace Draterio.Windows.Forms.v1.EntryLib
                 else
                     PDropDownContextMenuStrip.Show(this, new Point(0, Height), ToolStripDropDownDirection.BelowRight);
             }
+            base.OnClick(e);
             if (PDialogResult != DialogResult.None)
             {
                 Form MyForm = FindForm();
                 if (MyForm != null) MyForm.DialogResult = PDialogResult;
             }
-            base.OnClick(e);
         }
 
         protected override void OnKeyUp(KeyEventArgs e)

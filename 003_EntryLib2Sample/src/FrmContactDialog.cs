@@ -31,9 +31,9 @@ namespace EntryLib2Sample {
             }
         }
         private void FrmContactDialog_FormClosing(object sender, FormClosingEventArgs e) {
-            // Closes caused by the Ok or Cancel DialogResult arrive as None; closing from the
-            // title bar is not checked.
-            if (e.CloseReason == CloseReason.None) {
+            // Closes caused by the Ok DialogResult arrive as None (as UserClosing under Mono);
+            // closing from the title bar is not checked.
+            if (e.CloseReason == CloseReason.None || DialogResult == DialogResult.OK) {
                 e.Cancel = !CanClose;
             }
         }

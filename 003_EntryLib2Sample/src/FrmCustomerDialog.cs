@@ -245,11 +245,12 @@ namespace EntryLib2Sample
 		}
 
 		/// <summary>
-		/// Closes caused by the Ok or Cancel DialogResult arrive as None; a failed Ok cancels them.
+		/// Closes caused by the Ok DialogResult arrive as None (as UserClosing under Mono); a failed
+		/// Ok cancels them.
 		/// </summary>
 		private void FrmCustomerDialog_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (e.CloseReason == CloseReason.None)
+			if (e.CloseReason == CloseReason.None || DialogResult == DialogResult.OK)
 				e.Cancel = !CanClose;
 		}
 	}

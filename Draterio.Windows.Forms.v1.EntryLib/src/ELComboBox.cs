@@ -55,6 +55,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
             PDropDownBackgroundStyle.Parent = this;
             MyList.Items.Owner = this;
             MyList.BackgroundStyle = PDropDownBackgroundStyle;
+            MyList.SelectionStyles.Parent = MyList;
             MyList.BorderColor = SystemColors.ControlDark;
             MyList.ItemPicked += new EventHandler(MyList_ItemPicked);
             MyList.DrawItem += new DrawItemEventHandler(MyList_DrawItem);
@@ -172,7 +173,12 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         public ELListBoxSelectionStyles DropDownItemSelectionStyle
         {
             get { return MyList.SelectionStyles; }
-            set { MyList.SelectionStyles = value ?? new ELListBoxSelectionStyles(); MyList.Invalidate(); }
+            set
+            {
+                MyList.SelectionStyles = value ?? new ELListBoxSelectionStyles();
+                MyList.SelectionStyles.Parent = MyList;
+                MyList.Invalidate();
+            }
         }
         public bool ShouldSerializeDropDownItemSelectionStyle() { return !MyList.SelectionStyles.IsDefault; }
 

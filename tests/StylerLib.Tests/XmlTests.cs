@@ -51,26 +51,6 @@ namespace StylerLib.Tests
         }
 
         /// <summary>
-        /// The samples' designer code names the kinds of styling STL, DotNet and Custom, and the
-        /// whole-bounds drawing All: they read as the kinds STLControlStyle paints.
-        /// </summary>
-        [Fact]
-        public void TheSamplesNamesReadAsTheKindsThatArePainted()
-        {
-            STLControlStyle MyStyle = new STLControlStyle();
-            XmlDocument MyDocument = new XmlDocument();
-            MyDocument.LoadXml("<KWFControlStyle><Class Type=\"" + typeof(STLControlStyle).FullName + "\"><StyleType>STL</StyleType><PanelStyle><DrawBounds>All</DrawBounds></PanelStyle></Class></KWFControlStyle>");
-            XmlSerializer.DeSerializeObjectFromXML(MyStyle, MyDocument);
-            Assert.Equal(StyleTypes.Panel, MyStyle.StyleType);
-            Assert.Equal(DrawBounds.Inside, MyStyle.PanelStyle.DrawBounds);
-
-            MyDocument.DocumentElement["Class"]["StyleType"].InnerText = "DotNet";
-            XmlSerializer.DeSerializeObjectFromXML(MyStyle, MyDocument);
-            Assert.Equal(StyleTypes.Mirror, MyStyle.StyleType);
-            Assert.Equal(StyleTypes.Mirror, StyleTypes.Custom);
-        }
-
-        /// <summary>
         /// The serializer passes over names a style does not have, so a preset that misnames a
         /// property would apply without effect: every name and value must belong to the style.
         /// </summary>

@@ -58,7 +58,7 @@ namespace Draterio.Windows.Forms.v1.Common
             MyDocument.XmlResolver = null;
             MyDocument.Load(stream);
             XmlElement MyRoot = MyDocument.DocumentElement;
-            if (MyRoot.Name != "KWFControlStyle" && MyRoot.Name != "Style")
+            if (MyRoot.Name != XmlSerializer.RootName && MyRoot.Name != "Style")
                 throw new XmlException("A theme's root element is KWFControlStyle or Style, not " + MyRoot.Name + ".");
             MyStyleDocument = MyDocument;
         }
@@ -74,7 +74,7 @@ namespace Draterio.Windows.Forms.v1.Common
             if (MyStyleDocument == null) return;
             foreach (object MyClass in MyClasses.ToArray())
             {
-                XmlElement MyElement = FindClassElement(MyClass.GetType());
+                XmlElement MyElement = XmlSerializer.FindClass(MyStyleDocument.DocumentElement, MyClass.GetType());
                 if (MyElement == null) continue;
 
                 IXMLSerializable MySerializable = MyClass as IXMLSerializable;
@@ -93,23 +93,6 @@ namespace Draterio.Windows.Forms.v1.Common
                 if (MyRefreshable != null) MyRefreshable.DoRefresh();
                 else if (MyClass is System.Windows.Forms.Control) ((System.Windows.Forms.Control)MyClass).Invalidate(true);
             }
-        }
-
-        /// <summary>
-        /// The Class element of the type, or else of its nearest base type that the theme names.
-        /// </summary>
-        private XmlElement FindClassElement(Type MyType)
-        {
-            for (Type MyCurrent = MyType; MyCurrent != null && MyCurrent != typeof(object); MyCurrent = MyCurrent.BaseType)
-            {
-                foreach (XmlNode MyNode in MyStyleDocument.DocumentElement.ChildNodes)
-                {
-                    XmlElement MyElement = MyNode as XmlElement;
-                    if (MyElement != null && MyElement.Name == "Class" && MyElement.GetAttribute("Type") == MyCurrent.FullName)
-                        return MyElement;
-                }
-            }
-            return null;
         }
 
         protected override void Dispose(bool disposing)

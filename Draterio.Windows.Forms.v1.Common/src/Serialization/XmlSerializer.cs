@@ -58,15 +58,22 @@ namespace Draterio.Windows.Forms.v1.Common
         {
             XmlElement MyRoot = MyDocument.DocumentElement;
             if (MyRoot == null) return;
-            for (Type MyType = MyObject.GetType(); MyType != null && MyType != typeof(object); MyType = MyType.BaseType)
+            XmlElement MyClass = FindClass(MyRoot, MyObject.GetType());
+            if (MyClass != null) DeSerializeObjectFromXML(MyObject, MyClass);
+        }
+
+        /// <summary>
+        /// The Class of the type, or else of its nearest base type, in the root (or the root
+        /// itself when it is that Class); null when there is none.
+        /// </summary>
+        internal static XmlElement FindClass(XmlElement MyRoot, Type MyObjectType)
+        {
+            for (Type MyType = MyObjectType; MyType != null && MyType != typeof(object); MyType = MyType.BaseType)
             {
                 XmlElement MyClass = MyRoot.Name == ClassName && MyRoot.GetAttribute("Type") == MyType.FullName ? MyRoot : FindClass(MyRoot, MyType.FullName);
-                if (MyClass != null)
-                {
-                    DeSerializeObjectFromXML(MyObject, MyClass);
-                    return;
-                }
+                if (MyClass != null) return MyClass;
             }
+            return null;
         }
 
         /// <summary>

@@ -33,10 +33,6 @@ namespace SelleVel
             // day.
             ElCalScheduleDate.TodayDate = DateTime.Now.Date;
 
-            // Drive nodes get their check state from MyCheckedPaths when they are built, and
-            // expanded folders read the same list later in NlTrvFileSystem_NodeExpanding.
-            PrepareFolderSelectionTreeView();
-
             // -1 means a new job. Its row is created here but only added to the table in SaveData.
             if (backupJobId == -1)
             {
@@ -55,6 +51,10 @@ namespace SelleVel
             }
 
             LoadData();
+
+            // Drive nodes get their check state from MyCheckedPaths once LoadData has filled it, and
+            // expanded folders read the same list later in NlTrvFileSystem_NodeExpanding.
+            PrepareFolderSelectionTreeView();
         }
 
         #endregion

@@ -332,7 +332,7 @@ namespace MainMenu
         {
             try
             {
-                ProcessStartInfo MyStartInfo = new ProcessStartInfo(fileName, arguments);
+                ProcessStartInfo MyStartInfo = new ProcessStartInfo(fileName.Replace('\\', Path.DirectorySeparatorChar), arguments);
                 MyStartInfo.UseShellExecute = true;
                 Process.Start(MyStartInfo);
             }

@@ -131,6 +131,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
             MyDesignSurface.SelectionService.SelectionChanged += new EventHandler(SelectionService_SelectionChanged);
             IComponentChangeService changeService = MyDesignSurface.ComponentChangeService;
             changeService.ComponentChanged += new ComponentChangedEventHandler(ChangeService_ComponentChanged);
+            changeService.ComponentChanging += new ComponentChangingEventHandler(ChangeService_ComponentChanging);
             changeService.ComponentAdded += new ComponentEventHandler(ChangeService_ComponentAdded);
             changeService.ComponentRemoved += new ComponentEventHandler(ChangeService_ComponentRemoved);
 
@@ -184,6 +185,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
             IDisposable menuCommandService = (IDisposable)surface.MenuCommandService;
             surface.DesignerHost.RemoveService(typeof(IMenuCommandService));
             menuCommandService.Dispose();
+            surface.DesignerHost.TransactionClosed -= new DesignerTransactionCloseEventHandler(Host_TransactionClosed);
             surface.Dispose();
         }
 
@@ -218,6 +220,29 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
                 window.ReleaseHandle();
                 MyNativeWindows.Remove(window);
             }
+        }
+
+        /// <summary>
+        /// Mono's undo engine hooks the change service and the host again each time it is enabled.
+        /// Hooking ComponentChanged and TransactionClosed anew before each change keeps these
+        /// handlers after the engine's, so the step is recorded before ComponentChanged is raised.
+        /// </summary>
+        private void ChangeService_ComponentChanging(object sender, ComponentChangingEventArgs e)
+        {
+            MyDesignSurface.ComponentChangeService.ComponentChanged -= new ComponentChangedEventHandler(ChangeService_ComponentChanged);
+            MyDesignSurface.ComponentChangeService.ComponentChanged += new ComponentChangedEventHandler(ChangeService_ComponentChanged);
+            DesignerHost.TransactionClosed -= new DesignerTransactionCloseEventHandler(Host_TransactionClosed);
+            DesignerHost.TransactionClosed += new DesignerTransactionCloseEventHandler(Host_TransactionClosed);
+        }
+
+        /// <summary>
+        /// The changes in a transaction, such as a drop from the tool box, are announced before the
+        /// engine records them as one step when the last transaction closes.
+        /// </summary>
+        private void Host_TransactionClosed(object sender, DesignerTransactionCloseEventArgs e)
+        {
+            if (e.TransactionCommitted && !DesignerHost.InTransaction)
+                RaiseUndoRedoDone();
         }
 
         private void ChangeService_ComponentChanged(object sender, ComponentChangedEventArgs e)

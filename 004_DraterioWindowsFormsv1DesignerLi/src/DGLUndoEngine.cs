@@ -72,8 +72,8 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
         
         protected override void AddUndoUnit(UndoEngine.UndoUnit unit)
         {            
-            // Redo history is not cleared when a new unit arrives, so after a fresh edit, redo can
-            // replay older units.
+            // A new unit ends the redo history, so redo never replays a unit from before this edit.
+            MyRedoStack.Clear();
             MyUndoStack.Push(unit);
         }
     }

@@ -131,6 +131,33 @@ namespace DesignerLib.Tests
         }
 
         [Fact]
+        public void TheChangeHandlerSeesTheStepOfTheFirstChange()
+        {
+            UserControl root = (UserControl)Designer.Activate(typeof(UserControl));
+            // The sample turns the engine off and on again while it prepares a new design.
+            Designer.UndoEngine.Enabled = false;
+            Designer.UndoEngine.Enabled = true;
+            int undoCount = -1;
+            Designer.ComponentChanged += delegate { undoCount = Designer.UndoEngine.UndoCount; };
+            // A drop is one transaction; a property edit outside one is recorded at once.
+            Place(typeof(Button), 0, 0);
+            Assert.Equal(1, undoCount);
+            TypeDescriptor.GetProperties(root)["BackColor"].SetValue(root, Color.White);
+            Assert.Equal(2, undoCount);
+        }
+
+        [Fact]
+        public void RedoIsEmptyAfterUndoFollowedByANewChange()
+        {
+            Designer.Activate(typeof(UserControl));
+            Control button = Place(typeof(Button), 0, 0);
+            TypeDescriptor.GetProperties(button)["Text"].SetValue(button, "A");
+            Designer.InvokeMenuCommand(StandardCommands.Undo);
+            TypeDescriptor.GetProperties(button)["Text"].SetValue(button, "B");
+            Assert.Equal(0, Designer.UndoEngine.RedoCount);
+        }
+
+        [Fact]
         public void SerializePropertyHandlerLeavesAPropertyOut()
         {
             Designer.Activate(typeof(UserControl));

@@ -22,6 +22,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib {
 			// Selectable lets the page take focus when it has no focusable child; double buffering
 			// with all painting in WM_PAINT avoids flicker.
 			this.SetStyle(System.Windows.Forms.ControlStyles.ResizeRedraw |System.Windows.Forms.ControlStyles.Selectable | System.Windows.Forms.ControlStyles.UserMouse | System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.DoubleBuffer, true);
+			base.BackColor=Color.Transparent;
 		}
 
 		public override void DoRefresh() {

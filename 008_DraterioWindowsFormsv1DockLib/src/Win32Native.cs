@@ -81,6 +81,10 @@ namespace Draterio.Windows.Forms.v1.DockLib
             Control MyControl = Control.FromHandle(hWnd);
             if (MyControl == null)
                 return IntPtr.Zero;
+            // Windows takes the left button from WM_LBUTTONDOWN itself; Mono reads the pressed
+            // buttons from wParam, so MK_LBUTTON is added there.
+            if (msg == 0x0201)
+                wParam = (IntPtr)((int)wParam | 0x0001);
             object[] MyArguments = { Message.Create(hWnd, msg, wParam, lParam) };
             WndProcMethod.Invoke(MyControl, MyArguments);
             return ((Message)MyArguments[0]).Result;

@@ -78,6 +78,12 @@ namespace DockLib.Tests
             MySplitter.Release();
             MySplitter.MoveWithLeft(0, 20);
             Assert.Equal(40, MySplitter.Top);
+
+            // DLDockContainer presses its splitter with a WM_LBUTTONDOWN whose wParam is zero.
+            NativeMethods.SendMessage(MySplitter.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero);
+            MySplitter.MoveWithLeft(0, 20);
+            Assert.Equal(60, MySplitter.Top);
+            MySplitter.Dispose();
         }
 
         [Theory]

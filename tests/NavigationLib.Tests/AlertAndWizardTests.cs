@@ -82,6 +82,33 @@ namespace NavigationLib.Tests
             Assert.True(wizardStyle.InteriorPageStyle.HeaderTitleTextStyle.Font.Bold);
         }
 
+        /// <summary>
+        /// The wizard paints the page's background, title and description where the page lies, so
+        /// a page lets the painting of what it is placed on show through.
+        /// </summary>
+        [Fact]
+        public void AWizardPageShowsThePaintingUnderIt()
+        {
+            using (Control under = new PaintedRed())
+            using (Bitmap shot = new Bitmap(40, 40))
+            {
+                under.Size = new Size(40, 40);
+                NLWizardFinishPage page = new NLWizardFinishPage();
+                page.Bounds = new Rectangle(0, 0, 40, 40);
+                under.Controls.Add(page);
+                page.DrawToBitmap(shot, new Rectangle(0, 0, 40, 40));
+                Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(20, 20).ToArgb());
+            }
+        }
+
+        private class PaintedRed : Control
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(Color.Red);
+            }
+        }
+
         private static XmlDocument Load(string name)
         {
             XmlDocument document = new XmlDocument();

@@ -231,7 +231,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// Look of the column headers of an ELDataGridView.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELDataGridViewHeaderStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

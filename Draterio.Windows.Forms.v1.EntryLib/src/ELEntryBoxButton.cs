@@ -13,7 +13,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// ButtonType decides what a press does; every press also raises the box's ButtonClick.
     /// </summary>
     [ToolboxItem(false), DesignTimeVisible(false)]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELEntryBoxButton : Component, IRefreshable, IDefault, IStyleManager
     {
         internal IRefreshable Parent;
@@ -344,7 +344,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// Holds the buttons of an ELEntryBox.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELEntryBoxButtonStyle : IDefault
     {
         private ELEntryBoxButtonCollection PButtons = new ELEntryBoxButtonCollection();

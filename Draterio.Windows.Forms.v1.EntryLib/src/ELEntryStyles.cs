@@ -12,7 +12,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// flashes.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELEntryCaptionStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -103,7 +103,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// an empty size keeps the image's own size.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELSignImageStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -157,7 +157,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// hovered or focused (StateStyles.HoverStyle and FocusStyle).
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELEntryEditBoxStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

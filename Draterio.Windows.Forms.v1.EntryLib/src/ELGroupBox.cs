@@ -205,7 +205,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// The caption box of an ELGroupBox.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELGroupBoxCaptionStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

@@ -12,7 +12,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// ImageList, and whether it is selected (checked, in a check-box list).
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELListBoxItem
     {
         [NonSerialized]
@@ -167,7 +167,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// The look of a selected or hot-tracked item: its background and its border.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELListBoxSelectionStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -223,7 +223,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// The looks of the selected item and of the item under the mouse.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELListBoxSelectionStyles : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

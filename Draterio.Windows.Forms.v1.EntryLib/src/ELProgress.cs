@@ -265,7 +265,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// the percentage text.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELProgressBarStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -331,7 +331,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// Look of an ELProgress ring.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELProgressCircleStyle : IDefault
     {
         internal IRefreshable Parent;

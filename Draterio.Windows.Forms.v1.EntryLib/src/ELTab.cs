@@ -688,7 +688,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// selected caption and HoverStyle the caption under the mouse (Custom visual style).
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELTabCaptionStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -766,7 +766,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// Colours of the buttons that scroll the captions of an ELTab.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELTabButtonStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

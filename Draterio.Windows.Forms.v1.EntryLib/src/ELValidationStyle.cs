@@ -12,7 +12,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// Changing a setting asks the owning box (Parent) to read its value again.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELValidationStyle : IDefault
     {
         internal IRefreshable Parent;
@@ -364,7 +364,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// The casing of a String entry.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELStringValidationStyle
     {
         internal ELValidationStyle Owner;
@@ -397,7 +397,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// How a date is typed and which of its parts are shown.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELDateTimeValidationStyle
     {
         internal ELValidationStyle Owner;
@@ -433,7 +433,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// The mask of a Mask or MaskedString entry, in the MaskedTextBox mask language.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELMaskValidationStyle
     {
         internal ELValidationStyle Owner;

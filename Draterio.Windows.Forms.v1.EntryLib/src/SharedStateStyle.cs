@@ -11,7 +11,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// keeps the normal style's value.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELStateStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;
@@ -200,7 +200,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
     /// a button uses hover, pressed, focus and disabled; a grid header hover, pressed and selected.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELStateStyles : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

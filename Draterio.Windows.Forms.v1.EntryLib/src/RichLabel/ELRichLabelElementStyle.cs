@@ -20,7 +20,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib.RichLabel
     /// One side of the border of an element's box.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELRichLabelElementBorder
     {
         internal IRefreshable Parent;
@@ -63,7 +63,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib.RichLabel
     /// when VisualStyle is Custom (BackgroundStyle) or Office2007 (the label's scheme).
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(ELStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class ELRichLabelElementStyle : IRefreshable, IDefault
     {
         internal IRefreshable Parent;

@@ -497,7 +497,6 @@ namespace Draterio.Windows.Forms.v1.Common
                 MyItem.FlashState = false;
 
             bool MyDone = MyItem.FlashCounter >= MyItem.FlashAmount && !MyItem.FlashState;
-            if (MyDone) MyItem.FlashState = false;
             if (IsHeaderPart(MyItem.FlashPart)) MyHeaderFlashState = MyItem.FlashState;
             if (IsFooterPart(MyItem.FlashPart)) MyFooterFlashState = MyItem.FlashState;
             Invalidate();

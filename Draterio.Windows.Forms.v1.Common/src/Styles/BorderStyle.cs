@@ -254,7 +254,7 @@ namespace Draterio.Windows.Forms.v1.Common
         /// </summary>
         public GraphicsPath GetGraphicsPath(Rectangle MyRectangle, Rectangle MyCornerRectangle)
         {
-            RectangleF r = OutlineRectangle(MyRectangle, 0);
+            RectangleF r = OutlineRectangle(MyRectangle);
             if (PBorderType == BorderTypes.Ellipse)
             {
                 GraphicsPath MyEllipse = new GraphicsPath();
@@ -284,13 +284,13 @@ namespace Draterio.Windows.Forms.v1.Common
 
         /// <summary>
         /// The rectangle an outline is drawn on: one pixel narrower and lower than the area so
-        /// that its right and bottom lines are inside it, Inset pixels further in, and moved half
-        /// a pixel in when smoothing is Shrink so that anti-aliased lines stay sharp.
+        /// that its right and bottom lines are inside it, and moved half a pixel in when smoothing
+        /// is Shrink so that anti-aliased lines stay sharp.
         /// </summary>
-        private RectangleF OutlineRectangle(Rectangle MyRectangle, int Inset)
+        private RectangleF OutlineRectangle(Rectangle MyRectangle)
         {
-            RectangleF r = new RectangleF(MyRectangle.X + Inset, MyRectangle.Y + Inset,
-                Math.Max(0, MyRectangle.Width - 1 - 2 * Inset), Math.Max(0, MyRectangle.Height - 1 - 2 * Inset));
+            RectangleF r = new RectangleF(MyRectangle.X, MyRectangle.Y,
+                Math.Max(0, MyRectangle.Width - 1), Math.Max(0, MyRectangle.Height - 1));
             if (PSmoothingMode == SmoothingModes.Shrink && r.Width >= 1 && r.Height >= 1)
                 r = new RectangleF(r.X + 0.5f, r.Y + 0.5f, r.Width - 1, r.Height - 1);
             return r;

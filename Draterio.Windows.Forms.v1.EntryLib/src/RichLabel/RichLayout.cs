@@ -53,7 +53,6 @@ namespace Draterio.Windows.Forms.v1.EntryLib.RichLabel
         private const int CellPadding = 3;
 
         public readonly List<RichBox> Boxes = new List<RichBox>();
-        public Size ContentSize;
 
         private readonly Dictionary<string, Font> MyFonts = new Dictionary<string, Font>();
         private readonly Graphics MyGraphics;
@@ -113,7 +112,6 @@ namespace Draterio.Windows.Forms.v1.EntryLib.RichLabel
             MyFlow.Output = MyLayout.Boxes;
             MyLayout.LayoutChildren(Root, MyState, MyFlow);
             MyLayout.BreakLine(MyFlow);
-            MyLayout.ContentSize = new Size(MyFlow.MaxRight - Area.Left, MyFlow.Y - Area.Top);
             return MyLayout;
         }
 

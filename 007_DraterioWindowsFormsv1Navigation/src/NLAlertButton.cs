@@ -318,16 +318,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 			if (!PBackgroundGradientEndColor.IsEmpty)
 				MyPaintStyle.GradientEndColor = PBackgroundGradientEndColor;
 			if (PBackgroundGradientBlend.Count > 0)
-			{
-				MyPaintStyle.GradientBlend.Clear();
-				foreach (GradientBlend gb in PBackgroundGradientBlend)
-				{
-					GradientBlend MyGradientBlend = new GradientBlend();
-					MyGradientBlend.Factor = gb.Factor;
-					MyGradientBlend.Position = gb.Position;
-					MyPaintStyle.GradientBlend.Add(MyGradientBlend);
-				}
-			}
+				NLTreeViewItemLocalStyle.CopyBlend(PBackgroundGradientBlend, MyPaintStyle.GradientBlend);
 		}
 	}
 }

@@ -37,25 +37,5 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 	/// Lets the designer write an NLTreeViewNodeStyle as a parameterless constructor call and shows
 	/// it as an expandable node.
 	/// </summary>
-	internal class NLTreeViewNodeStyleConverter : ExpandableObjectConverter
-	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destType)
-		{
-			if (destType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
-		{
-			if (destType == typeof(InstanceDescriptor))
-			{
-				ConstructorInfo ci = typeof(NLTreeViewNodeStyle).GetConstructor(Type.EmptyTypes);
-				return new InstanceDescriptor(ci, null, false);
-			}
-			if (destType == typeof(string))
-				return "";
-			return base.ConvertTo(context, culture, value, destType);
-		}
-	}
+	internal class NLTreeViewNodeStyleConverter : Common.StyleConverter { }
 }

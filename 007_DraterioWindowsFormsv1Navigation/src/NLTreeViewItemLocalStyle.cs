@@ -232,7 +232,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// <summary>
 		/// The target blend gets new GradientBlend copies, so it holds no instance of the source.
 		/// </summary>
-		private static void CopyBlend(GradientBlendCollection MySource, GradientBlendCollection MyTarget)
+		internal static void CopyBlend(GradientBlendCollection MySource, GradientBlendCollection MyTarget)
 		{
 			MyTarget.Clear();
 			foreach (GradientBlend gb in MySource)

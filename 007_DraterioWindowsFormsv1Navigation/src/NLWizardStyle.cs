@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.ComponentModel.Design.Serialization;
 using System.Drawing;
-using System.Globalization;
-using System.Reflection;
 
 using Draterio.Windows.Forms.v1.Common;
 
@@ -203,25 +200,5 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 	/// Lets the designer write an NLWizardInteriorPageStyle as a parameterless constructor call,
 	/// with its sub-properties written separately.
 	/// </summary>
-	internal class NLWizardInteriorPageStyleConverter : ExpandableObjectConverter
-	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destType)
-		{
-			if (destType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
-		{
-			if (destType == typeof(InstanceDescriptor))
-			{
-				ConstructorInfo ci = typeof(NLWizardInteriorPageStyle).GetConstructor(Type.EmptyTypes);
-				return new InstanceDescriptor(ci, null, false);
-			}
-			if (destType == typeof(string))
-				return "";
-			return base.ConvertTo(context, culture, value, destType);
-		}
-	}
+	internal class NLWizardInteriorPageStyleConverter : Common.StyleConverter { }
 }

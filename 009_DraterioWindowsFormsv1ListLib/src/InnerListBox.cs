@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 using Draterio.Windows.Forms.v1.Common;
 
 namespace Draterio.Windows.Forms.v1.ListLib
@@ -644,12 +643,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             if (PListBoxType == ListBoxTypes.Checked)
             {
                 Rectangle Check = GetCheckRectangle(Bounds);
-                if (PEnableThemes && Application.RenderWithVisualStyles)
-                    CheckBoxRenderer.DrawCheckBox(G, Check.Location, Item.CheckState == CheckState.Checked ? CheckBoxState.CheckedNormal : Item.CheckState == CheckState.Indeterminate ? CheckBoxState.MixedNormal : CheckBoxState.UncheckedNormal);
-                else if (Item.CheckState == CheckState.Indeterminate)
-                    ControlPaint.DrawMixedCheckBox(G, Check, ButtonState.Checked | ButtonState.Flat);
-                else
-                    ControlPaint.DrawCheckBox(G, Check, (Item.Checked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+                LLCellPainter.DrawCheckBox(G, Check, Item.CheckState, PEnableThemes);
                 Left = Check.Right + 2;
             }
 

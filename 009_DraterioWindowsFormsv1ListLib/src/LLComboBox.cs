@@ -141,10 +141,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 
         protected override Size GetDropDownPreferredSize(int EditBoxWidth)
         {
-            int ItemHeight = Items.Count > 0 ? MyListBox.MyInnerListBox.GetItemHeight(0) : MyListBox.ItemSize.Height;
-            int Height = Math.Min(Math.Max(1, Items.Count), PMaxDropDownItems) * ItemHeight + 6
-                + (MyListBox.HeaderStyle.Visible ? MyListBox.HeaderStyle.Height : 0) + (MyListBox.FooterStyle.Visible ? MyListBox.FooterStyle.Height : 0);
-            return new Size(Math.Max(EditBoxWidth, 120), Height);
+            return new Size(Math.Max(EditBoxWidth, 120), MyListBox.GetDropDownHeight(PMaxDropDownItems));
         }
 
         private void MyListBox_SelectedIndexChanged(object sender, EventArgs e)

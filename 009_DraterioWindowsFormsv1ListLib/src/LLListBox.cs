@@ -207,6 +207,17 @@ namespace Draterio.Windows.Forms.v1.ListLib
             Invalidate(true);
         }
 
+        /// <summary>
+        /// The height of a drop-down that shows this list with up to MaxItems items: the item
+        /// rows, 6 pixels of border, and the header and footer when they are visible.
+        /// </summary>
+        internal int GetDropDownHeight(int MaxItems)
+        {
+            int ItemHeight = Items.Count > 0 ? MyInnerListBox.GetItemHeight(0) : ItemSize.Height;
+            return Math.Min(Math.Max(1, Items.Count), MaxItems) * ItemHeight + 6
+                + (HeaderStyle.Visible ? HeaderStyle.Height : 0) + (FooterStyle.Visible ? FooterStyle.Height : 0);
+        }
+
         #region Public Members
         /// <summary>
         /// Indicates the Font of the description to be drawn.

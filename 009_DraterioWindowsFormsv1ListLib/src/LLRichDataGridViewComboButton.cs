@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
+using CheckBoxState = System.Windows.Forms.VisualStyles.CheckBoxState;
 using Draterio.Windows.Forms.v1.Common;
 
 namespace Draterio.Windows.Forms.v1.ListLib
@@ -107,6 +109,20 @@ namespace Draterio.Windows.Forms.v1.ListLib
                 ? new Point[] { new Point(X - H - 1, Y - H / 2 - 1), new Point(X + H + 1, Y - H / 2 - 1), new Point(X, Y + H / 2 + 1) }
                 : new Point[] { new Point(X - H - 1, Y + H / 2 + 1), new Point(X + H + 1, Y + H / 2 + 1), new Point(X, Y - H / 2 - 1) };
             using (SolidBrush Brush = new SolidBrush(Color)) G.FillPolygon(Brush, Arrow);
+        }
+
+        /// <summary>
+        /// A system check box in the box: through the visual styles when Themed and they are on,
+        /// else flat.
+        /// </summary>
+        internal static void DrawCheckBox(Graphics G, Rectangle Box, CheckState State, bool Themed)
+        {
+            if (Themed && Application.RenderWithVisualStyles)
+                CheckBoxRenderer.DrawCheckBox(G, Box.Location, State == CheckState.Checked ? CheckBoxState.CheckedNormal : State == CheckState.Indeterminate ? CheckBoxState.MixedNormal : CheckBoxState.UncheckedNormal);
+            else if (State == CheckState.Indeterminate)
+                ControlPaint.DrawMixedCheckBox(G, Box, ButtonState.Checked | ButtonState.Flat);
+            else
+                ControlPaint.DrawCheckBox(G, Box, (State == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
         }
 
         /// <summary>

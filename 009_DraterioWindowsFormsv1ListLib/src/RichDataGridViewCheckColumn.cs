@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 using Draterio.Windows.Forms.v1.Common;
 
 namespace Draterio.Windows.Forms.v1.ListLib
@@ -131,12 +130,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             Rectangle Box = new Rectangle(Bounds.X + (Bounds.Width - Style.CheckSize.Width) / 2, Bounds.Y + (Bounds.Height - Style.CheckSize.Height) / 2, Style.CheckSize.Width, Style.CheckSize.Height);
             if (Style.CheckVisualStyle == GridItemVisualStyles.System)
             {
-                if (EnableThemes && Style.EnableThemes && Application.RenderWithVisualStyles)
-                    CheckBoxRenderer.DrawCheckBox(G, Box.Location, State == CheckState.Checked ? CheckBoxState.CheckedNormal : State == CheckState.Indeterminate ? CheckBoxState.MixedNormal : CheckBoxState.UncheckedNormal);
-                else if (State == CheckState.Indeterminate)
-                    ControlPaint.DrawMixedCheckBox(G, Box, ButtonState.Checked | ButtonState.Flat);
-                else
-                    ControlPaint.DrawCheckBox(G, Box, (State == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+                LLCellPainter.DrawCheckBox(G, Box, State, EnableThemes && Style.EnableThemes);
                 return;
             }
             LLRichDataGridViewItemStyle Check = Style.CheckStyle;

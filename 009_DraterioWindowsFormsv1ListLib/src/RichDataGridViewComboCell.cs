@@ -108,9 +108,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             else
                 List.SelectedItem = Current.Count > 0 ? Current[0] : null;
             Rectangle Cell = Grid.GetCellDisplayRectangle(ColumnIndex, rowIndex, false);
-            int ItemHeight = List.Items.Count > 0 ? List.MyInnerListBox.GetItemHeight(0) : List.ItemSize.Height;
-            int Height = Math.Min(Math.Max(1, List.Items.Count), MyColumn.MaxDropDownItems) * ItemHeight + 6
-                + (List.HeaderStyle.Visible ? List.HeaderStyle.Height : 0) + (List.FooterStyle.Visible ? List.FooterStyle.Height : 0);
+            int Height = List.GetDropDownHeight(MyColumn.MaxDropDownItems);
             Size DropDownSize = new Size(MyColumn.DropDownSize.Width > 0 ? MyColumn.DropDownSize.Width : Math.Max(Cell.Width, 150),
                 MyColumn.DropDownSize.Height > 0 ? MyColumn.DropDownSize.Height : Height);
             new ComboSession(Grid, MyColumn, rowIndex).Open(Cell, DropDownSize);

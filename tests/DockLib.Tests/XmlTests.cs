@@ -61,7 +61,7 @@ namespace DockLib.Tests
 
                 XmlElement MyClass = (XmlElement)MyDocument.SelectSingleNode("/KWFControlStyle/Class[@Type='" + MyType.FullName + "']");
                 Assert.True(MyClass != null, MyResource.Name);
-                CheckProperties(MyType, MyClass);
+                StyleXml.CheckProperties(MyType, MyClass);
 
                 if (MyType == typeof(DLDockManager) && MyClass["VisualStyle"].InnerText == "Office2003")
                     Assert.Contains(MyClass.SelectSingleNode("DockContainerStyle/CaptionAreaStyle/Office2003Scheme").InnerText,
@@ -69,19 +69,6 @@ namespace DockLib.Tests
                 MyCount++;
             }
             Assert.Equal(26, MyCount);
-        }
-
-        private static void CheckProperties(Type MyType, XmlElement MyElement)
-        {
-            foreach (XmlElement MyChild in MyElement.ChildNodes)
-            {
-                PropertyDescriptor MyProperty = TypeDescriptor.GetProperties(MyType)[MyChild.Name];
-                Assert.True(MyProperty != null, MyType.Name + " has no " + MyChild.Name);
-                if (MyChild.SelectSingleNode("*") != null)
-                    CheckProperties(MyProperty.PropertyType, MyChild);
-                else
-                    MyProperty.Converter.ConvertFromInvariantString(MyChild.InnerText);
-            }
         }
     }
 }

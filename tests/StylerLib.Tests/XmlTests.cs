@@ -66,7 +66,7 @@ namespace StylerLib.Tests
                 MyDocument.LoadXml((string)MyResource.GetValue(null));
                 XmlElement MyClass = (XmlElement)MyDocument.SelectSingleNode("/KWFControlStyle/Class[@Type='" + typeof(STLControlStyle).FullName + "']");
                 Assert.True(MyClass != null, MyResource.Name);
-                CheckProperties(typeof(STLControlStyle), MyClass);
+                StyleXml.CheckProperties(typeof(STLControlStyle), MyClass);
 
                 STLControlStyle MyStyle = new STLControlStyle();
                 XmlSerializer.DeSerializeObjectFromXML(MyStyle, MyDocument);
@@ -75,19 +75,6 @@ namespace StylerLib.Tests
             }
             Assert.Equal(12, MyCount);
             Assert.NotNull(Draterio.Windows.Forms.v1.StylerLib.Properties.Resources.Style16);
-        }
-
-        private static void CheckProperties(Type MyType, XmlElement MyElement)
-        {
-            foreach (XmlElement MyChild in MyElement.ChildNodes)
-            {
-                PropertyDescriptor MyProperty = TypeDescriptor.GetProperties(MyType)[MyChild.Name];
-                Assert.True(MyProperty != null, MyType.Name + " has no " + MyChild.Name);
-                if (MyChild.SelectSingleNode("*") != null)
-                    CheckProperties(MyProperty.PropertyType, MyChild);
-                else
-                    MyProperty.Converter.ConvertFromInvariantString(MyChild.InnerText);
-            }
         }
 
         /// <summary>

@@ -33,7 +33,6 @@ namespace Draterio.Windows.Forms.v1.DockLib
         internal static void StartDockingWindow(DLDockContainer dockContainer, Rectangle dockRectangle)
         {
             StopDockingWindow();
-            DockContainer = dockContainer;
             MyPreview = new DockForm();
             MyPreview.BackColor = Color.FromArgb(255, dockContainer.DockManager.DockContainerStyle.GetDockTranslucentColor());
             MyPreview.Opacity = dockContainer.DockManager.DockAlpha / 100d;

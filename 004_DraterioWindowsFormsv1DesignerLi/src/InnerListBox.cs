@@ -70,8 +70,6 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 		private class POINT { public int x, y; public POINT() {} public POINT(int x, int y) {this.x = x; this.y = y;} }
 		[DllImport("user32.dll", EntryPoint="MapWindowPoints", CharSet=CharSet.Auto, ExactSpelling=true)]
 		private static extern int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, [In, Out] POINT pt, int cPoints);
-		[DllImport("user32.dll")]
-		protected static extern int GetSystemMetrics(int nIndex); 
 		#endregion   
 
 		#region Protected Data Fields

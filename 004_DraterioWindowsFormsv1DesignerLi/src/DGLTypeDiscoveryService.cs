@@ -23,10 +23,13 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
             Assembly[] Assemblies = AppDomain.CurrentDomain.GetAssemblies();
             foreach (Assembly Instance in Assemblies)
             {
-                // GetTypes throws if any type in an assembly cannot be loaded, which aborts the
-                // whole search.
-                foreach (Type Type in Instance.GetTypes())
-                    if (Type.IsSubclassOf(baseType))
+                // GetTypes throws if any type in an assembly cannot be loaded; the types that did
+                // load are then taken from the exception.
+                Type[] Types;
+                try { Types = Instance.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { Types = e.Types; }
+                foreach (Type Type in Types)
+                    if (Type != null && Type.IsSubclassOf(baseType))
                         List.Add(Type);
             }
             return List.ToArray();

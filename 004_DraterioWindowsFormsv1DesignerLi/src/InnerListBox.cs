@@ -1715,10 +1715,11 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 			this.lastSelectedItem = this.lastHardSelectedItem = -1;
 			if(PFocusedItemIndex < 0 || PFocusedItemIndex >= innerList.Count)
 				PFocusedItemIndex = -1;
-			if(lastSelectedItem == -1)
-				lastSelectedItem = lastHardSelectedItem = 0;
 
 			MeasureAllItemsSize();
+
+			if(lastSelectedItem == -1)
+				lastSelectedItem = lastHardSelectedItem = 0;
 
 			AutoScrollMinSize = ArrangeAllItems(this.ClientRectangle.Size);
 
@@ -1960,7 +1961,6 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 					Rectangle rect = item.PBounds;
 
 					// This is about fullwidth backcolor
-					rect.Width = this.ClientRectangle.Width;
 					if(drawFullWidth && rect.Width < clientWidth)
 						rect.Width = clientWidth;
 
@@ -2491,7 +2491,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 						{
 							if(CheckOnClick || itemWasSelected)
 							{
-								if(MouseButtons == MouseButtons.Left || forceSelect)
+								if(!moving && (MouseButtons == MouseButtons.Left || forceSelect))
 								{	// invert check status
 									item.CheckState = GetNextCheckedState(item.CheckState);
 								}
@@ -2577,8 +2577,11 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 				if(changed || force)
 					FillFromDataSource();
 
+				// Subscribed once: reading BindingContext in FillFromDataSource can rebind through
+				// OnBindingContextChanged, which subscribes already.
 				if (dataManager != null && dataManager.List is IBindingList)
 				{
+					(dataManager.List as IBindingList).ListChanged -= new ListChangedEventHandler(dataSourceList_ListChanged);
 					(dataManager.List as IBindingList).ListChanged += new ListChangedEventHandler(dataSourceList_ListChanged);
 				}
 			}
@@ -2783,7 +2786,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
 				indexOfItem = index.GetValue(item);
 			}
 			DGLListBoxItem newItem = new DGLListBoxItem(valueOfItem, keyOfItem, CheckState.Unchecked, (int)indexOfItem);
-			innerList.Add(newItem);
+			innerList.Insert(ItemIndex, newItem);
 			newItem.POwner = this;
 			RefreshView(null, true);
 			return;

@@ -1638,7 +1638,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 		}
 		private void SetNodeBounds(NLTreeNode MyNode, int index, Graphics MyGraphics){
 			Font MyTextFont = Font;
-			Font MyDescriptionTextFont = Font;
+			Font MyDescriptionTextFont = PDescriptionFont;
 			int MyTreeTotalHeight = 0;
 			int MyTreeBeforeHeight = 0;
 			int MyTreeWidth = DefaultVerticalSpace;
@@ -1939,9 +1939,12 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 				if(MySignImageIndexMember.BindingField == MyPropertyDescriptor.Name) MySignImageIndexPropertyDescriptor = MyPropertyDescriptor;
 				if(MySignImageKeyMember.BindingField == MyPropertyDescriptor.Name) MySignImageKeyPropertyDescriptor = MyPropertyDescriptor;
 			}
-			// Now subscibe to the manager's event
-			if(MyDataManager != null && MyDataManager.List is IBindingList)
+			// Now subscibe to the manager's event, once: reading BindingContext above can rebind
+			// through OnBindingContextChanged, which subscribes already.
+			if(MyDataManager != null && MyDataManager.List is IBindingList){
+				((IBindingList) MyDataManager.List).ListChanged -= new ListChangedEventHandler(MyDataManager_ListChanged);
 				((IBindingList) MyDataManager.List).ListChanged += new ListChangedEventHandler(MyDataManager_ListChanged);
+			}
 			MyBindingContext = BindingContext;
 		}
 		/// <summary>
@@ -1959,11 +1962,15 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 					}
 					break;
 				case ListChangedType.ItemDeleted:
-					// After a delete, MyIndexNodes keeps its old indexes; they are only rebuilt
-					// when the tree is refilled.
+					// After a delete, later entries of MyIndexNodes are shifted down by one so
+					// they keep matching the list positions.
 					object deletedItem = MyIndexNodes[e.NewIndex];
 					if(deletedItem != null){
 						((NLTreeNode) deletedItem).Remove();
+						int MyLastIndex = MyIndexNodes.Count - 1;
+						for(int i = e.NewIndex; i < MyLastIndex; i++)
+							MyIndexNodes[i] = MyIndexNodes[i + 1];
+						MyIndexNodes.Remove(MyLastIndex);
 						return;
 					}
 					break;
@@ -2030,6 +2037,8 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 							else
 								Nodes.Add(Mynode);
 						}
+						else
+							Nodes.Add(Mynode);
 				}
 				EndUpdate();
 			}
@@ -2268,6 +2277,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 			base.OnMouseDown (e);
 		}
 		protected override void OnMouseUp (MouseEventArgs e){
+			MyMouseDownPoint = Point.Empty;
 			// The node's own context menu wins over NodeContextMenuStrip; nothing is shown when
 			// neither is set.
 			if(MouseButtons.Right == e.Button)
@@ -2328,7 +2338,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 		protected override void OnMouseMove (MouseEventArgs e){
 			CheckMouseMove(e);
 			if(AllowDrop)
-				if(MyMouseDownPoint != Point.Empty){
+				if(MyMouseDownPoint != Point.Empty && e.Button != MouseButtons.None){
 					Rectangle DragRect = new Rectangle(MyMouseDownPoint.X - 3, MyMouseDownPoint.Y - 3, 6, 6);
 					if(!DragRect.Contains(e.Location))
 						{
@@ -2476,9 +2486,10 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 			NLTreeViewCancelDragEventArgs MyArgs = new NLTreeViewCancelDragEventArgs(MyOverNode, MyNodeDragDropLocations, MyDragDropEffects, drgevent.Data, drgevent.KeyState, false);
 			OnDropping(MyArgs);
 			if(!MyArgs.Cancel)
-				if(MyDragNode != null && MyDragNode != MyOverNode){
+				if(MyDragNode != null && MyDragNode != MyOverNode && !(MyArgs.Effect != DragDropEffects.Copy && MyOverNode != null && IsDescendantOf(MyOverNode, MyDragNode))){
 					// The drop uses MyDragMode from the last painted marker rather than the
 					// location passed in the event.
+					if(MyOverNode == null) MyDragMode = NodeDragDropLocations.Control;
 					switch(MyDragMode){
 						case NodeDragDropLocations.Before:
 							if(MyArgs.Effect == DragDropEffects.Copy)
@@ -2522,6 +2533,11 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 			MyDragNode = null;
 			MyDragMode = NodeDragDropLocations.Control;
 			base.OnDragDrop (drgevent);
+		}
+		private bool IsDescendantOf(NLTreeNode MyNode, NLTreeNode MyAncestor){
+			for(NLTreeNode MyParent = MyNode.ParentNode; MyParent != null; MyParent = MyParent.ParentNode)
+				if(MyParent == MyAncestor) return true;
+			return false;
 		}
 		protected override void OnDragLeave (EventArgs e){
 			if(MyOverNode != null){

@@ -1185,7 +1185,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                     case Common.EditorButtonVisualStyles.Rectangular:                    
                         if (nb.MyButtonRectangle.Contains(MyCursorPosition))
                         {
-                            Cursor = nb.Cursor;
+                            base.Cursor = nb.Cursor;
                             MyOverButton = true;
                         }
                         break;
@@ -1194,7 +1194,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                     case Common.EditorButtonVisualStyles.Office2007:
                         if (nb.MyGraphicsPath.IsVisible(MyCursorPosition))
                         {
-                            Cursor = nb.Cursor;
+                            base.Cursor = nb.Cursor;
                             MyOverButton = true;
                         }
                         break;
@@ -1208,7 +1208,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
             }
             if (!MyOverButton)
             {
-                Cursor = MyOldCursor;
+                base.Cursor = CheckPointInPath(e.X, e.Y) ? PCursor : MyOldCursor;
 
                 // Moving off every button forgets the drop-down button. A later click on the same
                 // button then opens its drop-down again instead of treating the click as a close
@@ -1576,7 +1576,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                         if (MyDropDownButton.DropDownControl != null ||
                             MyDropDownButton.DropDownContextMenuStrip != null)
                         {
-                            this.Cursor = System.Windows.Forms.Cursors.Default;
+                            base.Cursor = System.Windows.Forms.Cursors.Default;
                             MyReturnValue = true;
 
                             LeftRightAlignment MyButtonAlignment = PButtonStyle.ButtonAlignment;

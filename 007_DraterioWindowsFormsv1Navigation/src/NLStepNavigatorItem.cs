@@ -135,9 +135,14 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 			}
 			set
 			{
-				// Unlike Text, replacing the image requests no repaint, and the new image's Parent
-				// is not set to this item.
+				// Like Text, replacing the image requests a repaint, and the new image's Parent
+				// is set to this item.
 				PImage = value;
+				if (PImage != null)
+				{
+					PImage.Parent = this;
+				}
+				DoRefresh();
 			}
 		}
 

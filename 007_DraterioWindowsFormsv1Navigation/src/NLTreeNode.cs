@@ -1097,8 +1097,8 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 
 		/// <summary>
 		/// Walks up the ancestors while each one is a checkbox whose state differs. It stops at the
-		/// first ancestor that already matches or is a radio node. The same computed state is
-		/// passed to every ancestor, so higher levels are not recomputed from their own siblings.
+		/// first ancestor that already matches or is a radio node. Each higher level receives the
+		/// state recomputed from the updated ancestor and its own siblings.
 		/// </summary>
 		private void ChangeParentCheckState(NLTreeNode MyNode ,CheckState MyCheckState)
 		{
@@ -1117,7 +1117,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 				}
 				if (MyNode.ParentNode != null)
 				{
-					ChangeParentCheckState(MyNode.ParentNode,MyCheckState);
+					ChangeParentCheckState(MyNode.ParentNode,MyNode.GetParentCheckState());
 				}
 			}
 		}

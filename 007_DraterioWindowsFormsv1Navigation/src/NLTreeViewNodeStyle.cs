@@ -112,6 +112,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                        PPlusMinusSize.Width == 9 &&
                        PPlusMinusSize.Height == 9 &&
                        PItemVisualStyle == TreeViewItemVisualStyles.Custom &&
+                       PDescriptionAlignment == NLTreeNodeDescriptionTextAlignment.After &&
                        PEnableThemes == true &&
                        PMinimumHeight == 16 &&
                        PPlusMinusSystemVisualStyle == PlusMinusSystemVisualStyles.Default &&

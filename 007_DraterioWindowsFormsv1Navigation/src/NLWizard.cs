@@ -571,7 +571,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
             }
 
             // Covers every page before the last that isn't a finish page; a finish page that isn't
-            // last matches neither branch and keeps the button's current text and state.
+            // last is handled like the last page below.
             if (PPages.IndexOf(PActivePage) < PPages.Count - 1 && !(PActivePage is NLWizardFinishPage) && (PNextFinishButton is Control))
             {
                 (PNextFinishButton as Control).Text = PNextText;
@@ -581,11 +581,11 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                 PNextFinishButton.DialogResult = DialogResult.None;
             }
             else
-                if (ActivePageIndex == PPages.Count - 1 && (PNextFinishButton is Control))
+                if ((ActivePageIndex == PPages.Count - 1 || PActivePage is NLWizardFinishPage) && (PNextFinishButton is Control))
                 {
                     (PNextFinishButton as Control).Text = PFinishText;
                     (PNextFinishButton as Control).Enabled = true;
-                    // On the last page the button reads Finish and carries DialogResult.OK, which
+                    // On the last page or a finish page the button reads Finish and carries DialogResult.OK, which
                     // a Button on a modal form passes to the form when clicked. With three pages,
                     // index 1 shows Next and index 2 shows Finish.
                     PNextFinishButton.DialogResult = DialogResult.OK;
@@ -657,7 +657,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                         // activated is args.NewPage, not necessarily the next index.
                         ActivatePage(args.NewPage);
                         this.Invalidate(true);
-                        NLWizardEventArgs e = new NLWizardEventArgs(newPage);
+                        NLWizardEventArgs e = new NLWizardEventArgs(args.NewPage);
                         if (PageChanged != null)
                         {
                             PageChanged(this, e);
@@ -713,7 +713,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
             {
                 ActivatePage(args.NewPage);
                 this.Invalidate(true);
-                NLWizardEventArgs e = new NLWizardEventArgs(newPage);
+                NLWizardEventArgs e = new NLWizardEventArgs(args.NewPage);
                 if (PageChanged != null)
                 {
                     PageChanged(this, e);
@@ -737,7 +737,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
                 {
                     ActivatePage(args.NewPage);
                     this.Invalidate(true);
-                    NLWizardEventArgs e = new NLWizardEventArgs(newPage);
+                    NLWizardEventArgs e = new NLWizardEventArgs(args.NewPage);
                     if (PageChanged != null)
                     {
                         PageChanged(this, e);

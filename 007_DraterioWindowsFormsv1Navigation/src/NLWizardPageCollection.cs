@@ -174,6 +174,11 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
         {
             base.OnRemoveComplete(index, value);
 
+            if (null == PParent)
+            {
+                return;
+            }
+
             // Only reacts when the active page is the one removed. The page that slid into its
             // index becomes active, or the last page if the removed one was at the end; this is -1
             // when the collection becomes empty.

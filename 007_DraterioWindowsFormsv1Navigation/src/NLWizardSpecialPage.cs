@@ -42,9 +42,11 @@ namespace Draterio.Windows.Forms.v1.NavigationLib {
 		public Common.ImageSource PageBackgroundImage {
 			get {return PPageBackgroundImage;}
 			set {
-				// The new source's Parent is not set here, and the wizard repaints whenever it has
+				// The new source gets this page as Parent, and the wizard repaints whenever it has
 				// one, active page or not.
 				PPageBackgroundImage=value;
+				PPageBackgroundImage.Parent=this;
+				MyPageBackgroundImageChangeId=System.Guid.NewGuid();
 				if (OwnerWizard!=null) OwnerWizard.Invalidate();
 			}
 		}
@@ -63,6 +65,8 @@ namespace Draterio.Windows.Forms.v1.NavigationLib {
 			get {return PBannerBackgroundImage;}
 			set {
 				PBannerBackgroundImage=value;
+				PBannerBackgroundImage.Parent=this;
+				MyBannerBackgroundImageChangeId=System.Guid.NewGuid();
 				if (OwnerWizard!=null) OwnerWizard.Invalidate();
 			}
 		}
@@ -78,6 +82,8 @@ namespace Draterio.Windows.Forms.v1.NavigationLib {
 			get {return PBannerForegroundImage;}
 			set {
 				PBannerForegroundImage=value;
+				PBannerForegroundImage.Parent=this;
+				MyBannerForegroundImageChangeId=System.Guid.NewGuid();
 				if (OwnerWizard!=null) OwnerWizard.Invalidate();
 			}
 		}

@@ -2389,7 +2389,7 @@ public class DLDockContainer : ContainerControl, IPinLayout, IFlash
                 // In design mode the centre indicator is offered only where a drop would change
                 // something. It is not offered when a container hovers over itself, except when an
                 // item is being dragged out of a container that has other items.
-                if (DesignTimeFloatingItem is DLDockContainer && overDockContainer != this)
+                if ((DesignTimeFloatingItem is DLDockContainer || !DockManager.IsDesignMode()) && overDockContainer != this)
                     breakLoop = true;
                 if (!breakLoop && DesignTimeFloatingItem is DLDockItem && this.GetDockItemsCount() > 1 && overDockContainer == this)
                     breakLoop = true;

@@ -21,7 +21,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
     {
         /// <summary>
         /// Starts at 0, the "not set" value tested by IsDefault and UpdatePaintStyle; the
-        /// DefaultValue attribute on the property names LinearGradient instead.
+        /// DefaultValue attribute on the property names the same value, as LinearGradient is 0.
         /// </summary>
         private PaintTypes PBackgroundPaintType;
 
@@ -365,13 +365,14 @@ namespace Draterio.Windows.Forms.v1.DockLib
         {
             get
             {
-                // StateStyles and FlashStyle's disposal are not involved here; StateStyles is left
-                // out of this check, so a state-only change still counts as default.
+                // StateStyles and FlashStyle's disposal are not involved here; StateStyles is
+                // included in this check, so a state-only change does not count as default.
                 return
                     PBackgroundStyle.IsDefault &&
                     PFlashStyle.IsDefault &&
                     PTextStyle.IsDefault &&
                     PButtonStyle.IsDefault &&
+                    PStateStyles.IsDefault &&
                     POffice2003Scheme == Office2003Schemes.Use_Window_ColorScheme &&
                     POffice2007Scheme == Office2007Schemes.Blue;
             }

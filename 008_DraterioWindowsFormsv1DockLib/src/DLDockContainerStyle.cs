@@ -57,12 +57,13 @@ namespace Draterio.Windows.Forms.v1.DockLib
         {
             get 
             {
-                // The style counts as default only when all three child styles are default and
-                // both colours still equal ActiveCaption. SplitterColor is not part of this check.
+                // The style counts as default only when all three child styles are default, both
+                // colours still equal ActiveCaption and SplitterColor still equals ControlDark.
                 return (PHeaderStyle.IsDefault) &&
                     (PCaptionAreaStyle.IsDefault) &&
                     (PCaptionStyle.IsDefault) &&
                     (PSplitterAreaColor == SystemColors.ActiveCaption) &&
+                    (PSplitterColor == SystemColors.ControlDark) &&
                     (PBorderColor == SystemColors.ActiveCaption);
             }
         }
@@ -163,8 +164,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
         }
 
         /// <summary>
-        /// The splitter area colour is compared with ActiveCaption, the same default that
-        /// ResetSplitterColor restores.
+        /// The splitter area colour is compared with ActiveCaption, its default value.
         /// </summary>
         public Boolean ShouldSerializeSplitterAreaColor()
         {
@@ -173,7 +173,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
 
         public void ResetSplitterColor()
         {
-            SplitterAreaColor = SystemColors.ActiveCaption;
+            SplitterColor = SystemColors.ControlDark;
         }
         #endregion
 

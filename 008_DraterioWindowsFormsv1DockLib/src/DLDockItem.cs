@@ -828,8 +828,9 @@ namespace Draterio.Windows.Forms.v1.DockLib
         // Compute offset of this control to the top-left corner of the dock manager's parent
         MapWindowPoints(this.Handle, MyDockManager.Parent.Handle, offset, 1);
 
-        e.ClipRectangle.Offset(offset.x, offset.y);
-        PaintEventArgs pe = new PaintEventArgs(e.Graphics, e.ClipRectangle);
+        System.Drawing.Rectangle MyClipRectangle = e.ClipRectangle;
+        MyClipRectangle.Offset(offset.x, offset.y);
+        PaintEventArgs pe = new PaintEventArgs(e.Graphics, MyClipRectangle);
         GraphicsState state = e.Graphics.Save();
         try {
           // Translate the parent's background brush back to our alignment

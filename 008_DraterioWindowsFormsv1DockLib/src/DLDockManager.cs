@@ -703,7 +703,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
             if (MyControl is DLDockContainer || MyControl is DLDockWindow)
             {
                 foreach (Control c in MyControl.Controls)
-                    if(MyControl is DLDockContainer || MyControl is DLDockWindow || MyControl is DLDockItem)
+                    if(c is DLDockContainer || c is DLDockWindow || c is DLDockItem)
                         myNode.AppendChild((XmlNode)GetSingleControlLayout(c, MyXmlDocument));
 
                 // Pinned containers live in a caption container rather than under the window. They
@@ -714,6 +714,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
                     DockStyle ctrlDockStyle = GetTopMostContainer(MyControl).Dock;
                     DLCaptionContainer dlcc = GetCaptionContainer(ctrlDockStyle);
 
+                    if (dlcc != null)
                     foreach (DLCaptionContainerItem dlcci in dlcc.MyDockContainers)
                         if (dlcci.ItemParent.Equals(MyControl))
                             myNode.AppendChild((XmlNode)GetSingleControlLayout(dlcci.Item, MyXmlDocument));

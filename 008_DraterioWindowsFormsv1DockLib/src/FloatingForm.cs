@@ -923,14 +923,16 @@ namespace Draterio.Windows.Forms.v1.DockLib
                                         break;
                                 }
                                 // Inner gives no DockStyle, so only an edge element docks to the
-                                // main form; Inner still counts as docked and disposes the
-                                // container below.
+                                // main form; Inner leaves the panel floating.
                                 if (centerPop.Element != CenterPopElement.Inner)
                                 {
                                     DockContainer.DoDockContainerToForm((Form)DockContainer.DockManager.Parent, dockStyle);
+                                    overDockForm = true;
                                 }
-
-                                overDockForm = true;
+                                else
+                                {
+                                    centerDock = false;
+                                }
                             }
                         }
                     }

@@ -48,6 +48,12 @@ namespace Draterio.Windows.Forms.v1.DockLib
 
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
+            if (BackgroundImage == null)
+            {
+                base.OnPaintBackground(e);
+                return;
+            }
+
             // An empty filter colour means the image is drawn as is.
             if (PFilterColor == Color.Empty)
             {

@@ -704,8 +704,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
 						e.Graphics.DrawLine(TipPen, new Point(p, this.MyHeaderRectangle.Bottom - 1), new Point(p, this.MyHeaderRectangle.Bottom - (this.PHeaderAreaStyle.TickHeight + 1)));
 					}
 				}
-				// Labels are drawn even when their anchor point is under the caption, but their
-				// separating line below is only drawn inside the item area.
+				// Labels are drawn even when their anchor point is under the caption, but interval
+				// lines are only drawn inside the item area.
 				if ((i % this.PHeaderAreaStyle.TextPerInterval) == 0)
 				{
 					TimeSpan o = TimeSpan.Zero;
@@ -733,11 +733,12 @@ namespace Draterio.Windows.Forms.v1.ListLib
 					int u = this.PIntervalWidth * this.PHeaderAreaStyle.TextPerInterval;
 					Rectangle q = new Rectangle(p - (u / 2), this.MyHeaderRectangle.Top, u, this.MyHeaderRectangle.Height - this.PHeaderAreaStyle.TickHeight);
 					this.PHeaderAreaStyle.TextStyle.PaintWithText(e.Graphics, q, this.RightToLeft, text);
-					if ((this.RightToLeft == RightToLeft.No && p >= MyContentRectangle.X) ||
-						(this.RightToLeft == RightToLeft.Yes && p <= MyContentRectangle.Right))
-					{
-						e.Graphics.DrawLine(LinePen, new Point(p, MyContentRectangle.Top), new Point(p, MyContentRectangle.Bottom));
-					}
+				}
+				if (this.PIntervalLineVisible && (i % this.PLinePerInterval) == 0 &&
+					((this.RightToLeft == RightToLeft.No && p >= MyContentRectangle.X) ||
+					(this.RightToLeft == RightToLeft.Yes && p <= MyContentRectangle.Right)))
+				{
+					e.Graphics.DrawLine(LinePen, new Point(p, MyContentRectangle.Top), new Point(p, MyContentRectangle.Bottom));
 				}
 			}
 			TipPen.Dispose();
@@ -778,7 +779,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 						{
 							image.Image = this.PImageList.Images[l.ImageKey];
 						}
-						else
+						else if (l.ImageIndex > -1)
 						{
 							image.Image = this.PImageList.Images[l.ImageIndex];
 						}
@@ -847,7 +848,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 						{
 							image.Image = this.PImageList.Images[l.ImageKey];
 						}
-						else
+						else if (l.ImageIndex > -1)
 						{
 							image.Image = this.PImageList.Images[l.ImageIndex];
 						}
@@ -992,7 +993,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 				{
 					// Reordering only happens while the cursor is SizeAll and exactly one item is
 					// selected.
-					if (this.Cursor == Cursors.SizeAll && PSelectedItems.Count == 1)
+					if (this.PAllowReOrder && this.Cursor == Cursors.SizeAll && PSelectedItems.Count == 1)
 					{
 						Rectangle op = this.GetItemRectangle(this.MyMouseDownItem, this.MyHeaderRectangle, this.MyCaptionRectangle);
 						int border = 0;
@@ -1049,6 +1050,10 @@ namespace Draterio.Windows.Forms.v1.ListLib
 						bool _valueChanged = false;
 						foreach (LLTimeLineListItem i in this.PSelectedItems)
 						{
+							if (!_isFirst && !_valueChanged)
+							{
+								break;
+							}
 							if (_isFirst)
 							{
 								// The shift is computed once, in whole intervals; integer division
@@ -1114,7 +1119,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
 									// Each bound is enforced only when it is non-zero; a zero
 									// minimum or maximum means no limit.
 									if (((_itemMinInterval == TimeSpan.Zero) || (_itemMinInterval != TimeSpan.Zero && MyTimeSpanDuration >= _itemMinInterval)) &&
-										((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)))
+										((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)) &&
+										i.EndTime.Add(MyTimeSpanShift) <= this.PEndDate.Subtract(this.PStartDate))
 									{
 										i.EndTime = i.EndTime.Add(MyTimeSpanShift);
 										_changeOrValid = true;
@@ -1129,7 +1135,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 									TimeSpan MyTimeSpanDuration = i.EndTime.Add(-MyTimeSpanShift).Subtract(i.StartTime);
 									if ((_itemMinInterval == TimeSpan.Zero) || (_itemMinInterval != TimeSpan.Zero && MyTimeSpanDuration >= _itemMinInterval))
 									{
-										if ((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval))
+										if (((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)) && i.StartTime.Add(MyTimeSpanShift) >= TimeSpan.Zero)
 										{
 											i.StartTime = i.StartTime.Add(MyTimeSpanShift);
 											_changeOrValid = true;
@@ -1153,7 +1159,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
 									TimeSpan MyTimeSpanShift = this.GetIntervalTimeSpan(-_xShiftPixels);
 									TimeSpan MyTimeSpanDuration = i.EndTime.Add(-MyTimeSpanShift).Subtract(i.StartTime);
 									if (((_itemMinInterval == TimeSpan.Zero) || (_itemMinInterval != TimeSpan.Zero && MyTimeSpanDuration >= _itemMinInterval)) &&
-										((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)))
+										((_itemMaxInterval == TimeSpan.Zero) || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)) &&
+										i.StartTime.Add(MyTimeSpanShift) >= TimeSpan.Zero)
 									{ 
 										i.StartTime = i.StartTime.Add(MyTimeSpanShift);
 										_changeOrValid = true;
@@ -1165,7 +1172,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 									TimeSpan MyTimeSpanDuration = i.EndTime.Add(MyTimeSpanShift).Subtract(i.StartTime);
 									if ((_itemMinInterval == TimeSpan.Zero) || (_itemMinInterval != TimeSpan.Zero && MyTimeSpanDuration >= _itemMinInterval))
 									{
-										if (_itemMaxInterval == TimeSpan.Zero || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval))
+										if ((_itemMaxInterval == TimeSpan.Zero || (_itemMaxInterval != TimeSpan.Zero && MyTimeSpanDuration <= _itemMaxInterval)) && i.EndTime.Add(MyTimeSpanShift) <= this.PEndDate.Subtract(this.PStartDate))
 										{
 											i.EndTime = i.EndTime.Add(MyTimeSpanShift);
 											_changeOrValid = true;

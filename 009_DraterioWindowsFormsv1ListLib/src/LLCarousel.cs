@@ -533,10 +533,10 @@ namespace Draterio.Windows.Forms.v1.ListLib
 
                 // The step per tick grows with the index distance, so a far jump takes about the
                 // same number of ticks as a near one. For example, going from index 1 to index 3
-                // with AnimationStep 3 moves every item 6 path points per tick. The product is 0
-                // when the same item is set again. When there was no selection, IndexOf(null)
-                // gives -1.
-                MyCurrentStepCount = Math.Abs(PItems.IndexOf(value) - PItems.IndexOf(PSelectedItem)) * PAnimationStep;
+                // with AnimationStep 3 moves every item 6 path points per tick. When the same item
+                // is set again, one AnimationStep per tick is used. When there was no selection,
+                // IndexOf(null) gives -1.
+                MyCurrentStepCount = Math.Max(1, Math.Abs(PItems.IndexOf(value) - PItems.IndexOf(PSelectedItem))) * PAnimationStep;
 
                 // The change is worked out before PSelectedItem is overwritten. Setting the
                 // current item again only re-centres it and raises no event.

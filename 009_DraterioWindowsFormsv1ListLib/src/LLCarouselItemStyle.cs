@@ -60,8 +60,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
             get
             {
                 // Every default checked here has to match the matching field initialiser and the
-                // ShouldSerialize or Reset member. The Cursor is not part of this check, so an
-                // item with only a changed cursor still reports as default.
+                // ShouldSerialize or Reset member. The Cursor is compared by reference against
+                // Cursors.Hand, as in ShouldSerializeCursor.
                 return
                     this.PBackgroundStyle.IsDefault &&
                     this.PBorderStyle.IsDefault &&
@@ -70,6 +70,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
                     this.POffice2007Scheme == XP.Office2007Schemes.Blue &&
                     this.POffice2003Scheme == XP.Office2003Schemes.Blue &&
                     this.PVisualStyle == XP.ControlVisualStyles.Office2007 &&
+                    this.PCursor == Cursors.Hand &&
                     this.PSize.Width == 96 && this.PSize.Height == 64;
             }
         }

@@ -8,11 +8,11 @@ using System.ComponentModel.Design;
 namespace Draterio.Windows.Forms.v1.ListLib
 {
     /// <summary>
-    /// The attached converter recreates a caption style, not this type, when asked for an instance
-    /// descriptor.
+    /// The attached converter recreates this type through its parameterless constructor when asked
+    /// for an instance descriptor.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(LLTimeLineListCaptionStyleConverter))]
+    [TypeConverter(typeof(StyleConverter))]
     public class LLCarouselPathStyle : IRefreshable, IDefault
     {
         /// <summary>

@@ -201,8 +201,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
             while (MyCurrentRowNo < PDataGridView.Rows.Count)
             {
                 // A row that does not fit ends the page; the row is then printed first on the next
-                // page. A single row taller than the whole margin area would never fit.
-                if (MyTop + PDataGridView.Rows[MyCurrentRowNo].Height > e.MarginBounds.Bottom)
+                // page. The first row of a page is always printed, even if taller than the margin area.
+                if (MyTop + PDataGridView.Rows[MyCurrentRowNo].Height > e.MarginBounds.Bottom && MyCurrentRowNo > MyPageStartRowNo)
                 {
                     break;
                 }
@@ -274,6 +274,10 @@ namespace Draterio.Windows.Forms.v1.ListLib
                             else if (MyProgressCell.FormattedValue is Boolean && ((Boolean)MyProgressCell.FormattedValue) == false)
                             {
                                 MyCheckedState = System.Windows.Forms.CheckState.Unchecked;
+                            }
+                            else if (MyProgressCell.FormattedValue is System.Windows.Forms.CheckState)
+                            {
+                                MyCheckedState = (System.Windows.Forms.CheckState)MyProgressCell.FormattedValue;
                             }
                             DrawSystemCheckBox(e.Graphics, MyCellRectangle, MyCheckedState);
 

@@ -141,9 +141,9 @@ namespace Draterio.Windows.Forms.v1.ListLib
 
             set
             {
-                // This setter neither sets the new object's Parent nor calls DoRefresh. Changes
-                // inside the assigned state styles therefore do not reach this header.
+                // A null value throws here, after the field has already been replaced.
                 this.PStateStyles = value;
+                this.PStateStyles.Parent = this; DoRefresh();
             }
         }
         public bool ShouldSerializeStateStyles()

@@ -75,8 +75,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
             get
             {
                 // Must list the same defaults the fields start with; a field left out here is
-                // never reported as changed. PVisible and PTickHeight are not part of this check.
-                return PBackgroundStyle.IsDefault && PTextStyle.IsDefault && POffice2007Scheme == Office2007Schemes.Default && POffice2003Scheme == Office2003Schemes.NotDefined && PVisualStyle == ControlVisualStyles.Windows && PHeight == 20 && PIntervalTickColor == System.Drawing.SystemColors.ControlText  && PIntervalTickDashStyle == DashStyle.Solid && PTickPerInterval == 1 && PTextPerInterval == 5 && PTextFormat == "mm:ss";
+                // never reported as changed.
+                return PBackgroundStyle.IsDefault && PTextStyle.IsDefault && POffice2007Scheme == Office2007Schemes.Default && POffice2003Scheme == Office2003Schemes.NotDefined && PVisualStyle == ControlVisualStyles.Windows && PHeight == 20 && PVisible == true && PTickHeight == 5 && PIntervalTickColor == System.Drawing.SystemColors.ControlText  && PIntervalTickDashStyle == DashStyle.Solid && PTickPerInterval == 1 && PTextPerInterval == 5 && PTextFormat == "mm:ss";
             }
         }
 
@@ -238,7 +238,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
         /// ShouldSerializeIntervalTickColor decides instead.
         /// </summary>
         [Description("Indicates the IntervalTickColor of the Header.")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Category("Appearance")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Category("Appearance")]
         public Color IntervalTickColor
         {
             get { return this.PIntervalTickColor; }

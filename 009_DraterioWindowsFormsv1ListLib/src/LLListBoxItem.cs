@@ -99,5 +99,15 @@ namespace Draterio.Windows.Forms.v1.ListLib
         {
             return Convert.ToString(PValue);
         }
+
+        /// <summary>
+        /// A copy of the item that belongs to no collection yet.
+        /// </summary>
+        internal LLListBoxItem Clone()
+        {
+            LLListBoxItem Copy = (LLListBoxItem)MemberwiseClone();
+            Copy.Collection = null;
+            return Copy;
+        }
     }
 }

@@ -800,6 +800,13 @@ namespace Draterio.Windows.Forms.v1.ListLib
         public override object Clone()
         {
             RichDataGridViewComboColumn newRichDataGridViewComboColumn = base.Clone() as RichDataGridViewComboColumn;
+            // A base clone that copies the fields as they are (Mono's does) leaves the copy on this
+            // column's list; it then gets a hidden list of its own, as the constructor gives.
+            if (newRichDataGridViewComboColumn.MyListBox == MyListBox)
+            {
+                newRichDataGridViewComboColumn.MyListBox = new LLListBox();
+                newRichDataGridViewComboColumn.MyListBox.Visible = false;
+            }
 
             newRichDataGridViewComboColumn.ControlFirstCreation = PControlFirstCreation;
             newRichDataGridViewComboColumn.ButtonStyle = PButtonStyle;
@@ -848,12 +855,12 @@ namespace Draterio.Windows.Forms.v1.ListLib
             newRichDataGridViewComboColumn.ComboBoxType = ComboBoxType;
             newRichDataGridViewComboColumn.CheckOnClick = CheckOnClick;
 
-            // Items are taken from index 0 each time. The loop relies on Items.Count falling as
-            // items move into the new column's collection.
-            while (Items.Count > 0)
+            // Items are copied one by one into the new column's collection, and this column keeps
+            // its own items.
+            for (int i = 0; i < Items.Count; i++)
             {
-                LLListBoxItem aux = Items[0];
-                newRichDataGridViewComboColumn.Items.Add(aux);
+                LLListBoxItem aux = Items[i];
+                newRichDataGridViewComboColumn.Items.Add(aux.Clone());
             }
 
             return newRichDataGridViewComboColumn;

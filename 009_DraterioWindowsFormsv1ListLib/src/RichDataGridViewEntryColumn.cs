@@ -210,6 +210,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             // rather than to this one.
             NewRichDataGridViewEntryColumn.CellButtonStyle = (LLRichDataGridViewCellButtonStyle)this.CellButtonStyle.Clone();
             NewRichDataGridViewEntryColumn.ImageAlignment = PImageAlignment;
+            NewRichDataGridViewEntryColumn.TextImageRelation = PTextImageRelation;
             NewRichDataGridViewEntryColumn.ImageIndexMember = PImageIndexMember;
             NewRichDataGridViewEntryColumn.ImageKeyMember = PImageKeyMember;
             NewRichDataGridViewEntryColumn.ImageList = PImageList;

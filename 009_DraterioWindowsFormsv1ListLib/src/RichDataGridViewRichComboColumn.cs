@@ -941,6 +941,13 @@ namespace Draterio.Windows.Forms.v1.ListLib
 		public override object Clone()
 		{
 			RichDataGridViewRichComboColumn Result=base.Clone() as RichDataGridViewRichComboColumn;
+			// A base clone that copies the fields as they are (Mono's does) leaves the copy on this
+			// column's drop-down; it then gets a hidden drop-down of its own, as the constructor gives.
+			if(Result.MyRichDropDown==MyRichDropDown)
+			{
+				Result.MyRichDropDown=new LLRichComboBoxDropDown();
+				Result.MyRichDropDown.Visible=false;
+			}
 			Result.Initializing=true;
 
 			Result.ControlFirstCreation=PControlFirstCreation;
@@ -952,8 +959,8 @@ namespace Draterio.Windows.Forms.v1.ListLib
 			Result.ComboDisplayType=PComboDisplayType;
 			Result.DataMember=DataMember;
 			Result.DataSource=DataSource;
-			// The copy keeps references to this column's drop-down columns, not to the clones
-			// added below. It is therefore not a member of Result.Columns.
+			// This is set to this column's drop-down column for now and remapped to the copy's
+			// own clone once the columns have been added below.
 			Result.DisplayColumn=PDisplayColumn;
 			Result.DropDownAllowUserToOrderColumns=DropDownAllowUserToOrderColumns;
 			Result.DropDownAllowUserToResizeColumns=DropDownAllowUserToResizeColumns;
@@ -987,13 +994,16 @@ namespace Draterio.Windows.Forms.v1.ListLib
 			Result.DropDownSize=DropDownSize;
 			Result.DropDownStyle=DropDownStyle;
 			Result.DropDownVisualStyle=DropDownVisualStyle;
-			// This takes the same reference as DisplayColumn, for the same reason.
+			Result.MaxDropDownItems=PMaxDropDownItems;
+			// Like DisplayColumn, this is remapped to the copy's own clone below.
 			Result.ValueColumn=ValueColumn;
 
 			foreach(DataGridViewColumn Column in Columns)
 			{
 				Result.Columns.Add((DataGridViewColumn)Column.Clone());
 			}
+			Result.DisplayColumn=PDisplayColumn!=null && Columns.Contains(PDisplayColumn)?Result.Columns[PDisplayColumn.Index]:PDisplayColumn;
+			Result.ValueColumn=PValueColumn!=null && Columns.Contains(PValueColumn)?Result.Columns[PValueColumn.Index]:PValueColumn;
 			// From here on, setting DisplayColumn or ValueColumn on the copy validates again
 			// against its own Columns.
 			Result.Initializing=false;
@@ -1008,9 +1018,9 @@ namespace Draterio.Windows.Forms.v1.ListLib
 			}
 			set
 			{
-				// This accepts null, or a type that RichDataGridViewRichComboCell can be assigned
-				// to. Anything else throws before the base template changes.
-				if(value!=null && !value.GetType().IsAssignableFrom(typeof(RichDataGridViewRichComboCell)))
+				// This accepts null, or a RichDataGridViewRichComboCell or a subclass of it.
+				// Anything else throws before the base template changes.
+				if(value!=null && !typeof(RichDataGridViewRichComboCell).IsAssignableFrom(value.GetType()))
 				{
 					throw new System.InvalidCastException("Must be a RichDataGridViewRichComboCell.");
 				}

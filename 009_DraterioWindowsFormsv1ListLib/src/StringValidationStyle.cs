@@ -72,7 +72,7 @@ namespace Draterio.Windows.Forms.v1.ListLib {
             set {
                 if (this.PInvalidCharacters != value) {
                     this.PInvalidCharacters = value;
-                    this.OnCharacterCasingChanged(EventArgs.Empty);
+                    this.OnInvalidCharactersChanged(EventArgs.Empty);
                 }
             }
         }
@@ -159,19 +159,14 @@ namespace Draterio.Windows.Forms.v1.ListLib {
                         v.Append(s.Substring(i + 1, s.Length - i - 1).ToLower());
                     }
                 }
-                // A period is added after each non-blank piece, so the result gains one more
-                // period than the input may have had.
-                if (("" + s).Trim() != "") v.Append('.');
+                // A period is added after each piece, so the result gains exactly one more
+                // period than the input had.
+                v.Append('.');
             }
             string str = v.ToString();
-            // When the input does not end with a period, the extra period added after the last
-            // piece is removed. Example: "Hello. World." is cut back to "Hello. World".
-            if (!value.EndsWith(".") && value.Trim() != "") {
-                return str.Substring(0, str.Length - 1);
-            }
-            else {
-                return str;
-            }
+            // The extra period added after the last piece is removed.
+            // Example: "Hello. World.." is cut back to "Hello. World.".
+            return str.Substring(0, str.Length - 1);
         }
 
         object IValidator.Default {

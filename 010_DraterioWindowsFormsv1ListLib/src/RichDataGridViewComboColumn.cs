@@ -1081,6 +1081,13 @@ namespace Draterio.Windows.Forms.v1.ListLib
         public override object Clone()
         {
             RichDataGridViewComboColumn col = base.Clone() as RichDataGridViewComboColumn;
+            // A base clone that copies the fields as they are (Mono's does) leaves the copy on this
+            // column's list; it then gets a hidden list of its own, as the constructor gives.
+            if (col.MyListBox == MyListBox)
+            {
+                col.MyListBox = new LLListBox();
+                col.MyListBox.Visible = false;
+            }
 
             col.ControlFirstCreation = PControlFirstCreation;
             col.ButtonStyle = PButtonStyle;
@@ -1126,10 +1133,10 @@ namespace Draterio.Windows.Forms.v1.ListLib
             col.ComboBoxType = ComboBoxType;
             col.CheckOnClick = CheckOnClick;
 
-            while (Items.Count > 0)
+            for (int i = 0; i < Items.Count; i++)
             {
-                LLListBoxItem item = Items[0];
-                col.Items.Add(item);
+                LLListBoxItem item = Items[i];
+                col.Items.Add(item.Clone());
             }
 
             return col;

@@ -1340,6 +1340,8 @@ namespace Draterio.Windows.Forms.v1.StylerLib
     private unsafe void PaintMirrorInternal(PaintEventArgs e, object sender)
     {
       int MyAlphaHeight = Convert.ToInt32(Convert.ToDouble(this.PControl.Height) / (100.0 / this.PMirrorStyle.MirrorSize));
+      if (MyAlphaHeight <= 0)
+        return;
       Rectangle MyRectangle = new Rectangle(this.PControl.Left, this.PControl.Bottom + 1, this.PControl.Width, MyAlphaHeight);
 
       if (!e.ClipRectangle.IntersectsWith(MyRectangle))

@@ -128,7 +128,8 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 				return PBorderStyle.IsDefault &&
 					PStateStyles.IsDefault &&
 					PFlashBackColor == Color.FromArgb(253, 240, 191) &&
-					PHeightGap == 0;
+					PHeightGap == 0 &&
+					PVisible;
 			}																	
 		}																		
 

@@ -89,7 +89,9 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 				// Drives whether the designer writes this group at all; each child is checked
 				// through its own IsDefault.
 				return PHeaderStyle.IsDefault &&
-					PFooterStyle.IsDefault;
+					PFooterStyle.IsDefault &&
+					PContainerStyle.IsDefault &&
+					PDrawBounds == DrawBounds.Outside;
 			}																	
 		}																		
 

@@ -137,6 +137,7 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 				if (MyFormManager == null && DesignMode)
 				{
 					IComponentChangeService MyComponentChangeService = (IComponentChangeService)GetService(typeof(IComponentChangeService));
+					MyComponentChangeService.ComponentAdded -= new ComponentEventHandler(MyComponentChangeService_ComponentAdded);
 					MyComponentChangeService.ComponentAdded += new ComponentEventHandler(MyComponentChangeService_ComponentAdded);
 				}
 			}
@@ -413,6 +414,11 @@ namespace Draterio.Windows.Forms.v1.StylerLib
 			{
 				MyFormManager.AfterPaint -= new PaintEventHandler(MyFormManager_AfterPaint);
 				MyFormManager.Disposed -= new EventHandler(MyFormManager_Disposed);
+			}
+			IComponentChangeService MyChangeService = (IComponentChangeService)GetService(typeof(IComponentChangeService));
+			if (MyChangeService != null)
+			{
+				MyChangeService.ComponentAdded -= new ComponentEventHandler(MyComponentChangeService_ComponentAdded);
 			}
 			MySTLControlStyles.Clear();
 		}

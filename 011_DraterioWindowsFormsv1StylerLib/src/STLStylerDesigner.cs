@@ -347,6 +347,8 @@ namespace Draterio.Windows.Forms.v1.StylerLib
                 {
                     IDesignerHost mIDesignerHost = (IDesignerHost)GetService(typeof(IDesignerHost));
                     DesignerTransaction Dt = mIDesignerHost.CreateTransaction("Apply Style");
+                    try
+                    {
                     MemberDescriptor memberDescriptor = TypeDescriptor.GetProperties(Component)["Enabled"];
                     RaiseComponentChanging(memberDescriptor);
                     XmlDocument xmlDocDataStore = new XmlDocument();
@@ -361,6 +363,12 @@ namespace Draterio.Windows.Forms.v1.StylerLib
                     if (TmpMySTLControlStyle.GetType().GetInterface("ISupportInitialize", true) != null) { ((System.ComponentModel.ISupportInitialize)TmpMySTLControlStyle).EndInit(); }
                     RaiseComponentChanged(memberDescriptor, null, null);
                     Dt.Commit();
+                    }
+                    catch
+                    {
+                        Dt.Cancel();
+                        throw;
+                    }
                 }
                 openFileDialog.Dispose();
             }

@@ -192,9 +192,9 @@ namespace SelleVel
 					DataGridViewRow row = this.GrdBackupJobs.Rows[p];
 					if (!row.Selected)
 						continue;
-					int i = System.Convert.ToInt32(GrdBackupJobs.Rows[p].Cells[0].Value);
+					int i = System.Convert.ToInt32(GrdBackupJobs.Rows[p].Tag);
 
-					if (((DataGridViewCheckBoxCell)row.Cells["ClmScheduled"]).Value == ((DataGridViewCheckBoxCell)row.Cells["ClmScheduled"]).EditingCellFormattedValue)
+					if (object.Equals(((DataGridViewCheckBoxCell)row.Cells["ClmScheduled"]).Value, ((DataGridViewCheckBoxCell)row.Cells["ClmScheduled"]).EditingCellFormattedValue))
 					{
 						if ((bool)((DataGridViewCheckBoxCell)row.Cells["ClmScheduled"]).Value)
 						{
@@ -205,7 +205,7 @@ namespace SelleVel
 				}
 
 				//Remove selected job.
-				kCliApp.DbBackupJobDelete(Convert.ToInt32(GrdBackupJobs.SelectedRows[0].Cells[0].Value));
+				kCliApp.DbBackupJobDelete(Convert.ToInt32(GrdBackupJobs.SelectedRows[0].Tag));
 				//ReDim CheckBoxStates.
 				CheckBoxStates.RemoveAt(CheckBoxStates.Count - 1);
 				//Refresh backup job grid.
@@ -249,7 +249,7 @@ namespace SelleVel
 			if (e.RowIndex < 0)
 				return;
 			DialogResult winres;
-			Int32 BackupJobId = System.Convert.ToInt32(GrdBackupJobs.Rows[e.RowIndex].Cells[0].Value);
+			Int32 BackupJobId = System.Convert.ToInt32(GrdBackupJobs.Rows[e.RowIndex].Tag);
 			using (FrmBackupJob winfrm = new FrmBackupJob(BackupJobId, ref kCliApp))
 			{
 				winres = winfrm.ShowDialog(this);
@@ -294,11 +294,11 @@ namespace SelleVel
 					// is reported, the Scheduled cell is set to false, so later paints take the
 					// "Not scheduled..." branch instead of repeating the message.
 					DataGridViewCell cell = GrdBackupJobs.Rows[e.RowIndex].Cells[e.ColumnIndex];
-					Int32 backupJobId			=	System.Convert.ToInt32(this.GrdBackupJobs.Rows[e.RowIndex].Cells[0].Value);
+					Int32 backupJobId			=	System.Convert.ToInt32(this.GrdBackupJobs.Rows[e.RowIndex].Tag);
 					String status;
 					// The rows are indexed by e.RowIndex into CheckBoxStates. That list must hold
 					// one entry per grid row or the else branch throws.
-					if(((DataGridViewCheckBoxCell)GrdBackupJobs.Rows[e.RowIndex].Cells["ClmScheduled"]).Value == ((DataGridViewCheckBoxCell)GrdBackupJobs.Rows[e.RowIndex].Cells["ClmScheduled"]).EditingCellFormattedValue)
+					if(object.Equals(((DataGridViewCheckBoxCell)GrdBackupJobs.Rows[e.RowIndex].Cells["ClmScheduled"]).Value, ((DataGridViewCheckBoxCell)GrdBackupJobs.Rows[e.RowIndex].Cells["ClmScheduled"]).EditingCellFormattedValue))
 					{
 						if ((bool)((DataGridViewCheckBoxCell)GrdBackupJobs.Rows[e.RowIndex].Cells["ClmScheduled"]).Value)
 						{
@@ -347,6 +347,8 @@ namespace SelleVel
 		//GrdBackupSets Cell Double Click event
 		private void GrdBackupSets_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
 			Restore();
 		}
 
@@ -462,13 +464,15 @@ namespace SelleVel
 			catch (Exception exp)
 			{
 				//If none of the 3 login trials succeeded, the program will end.
-				if (loginCount == 3)
+				if (LoginInfo == null)
 				{
 					//Show necessary error messages.
 					MessageBox.Show("Server connection failed.. Please check your Internet Connection and the Server adress...", "Corvana!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return false;
 				}
 			}
+			if (LoginInfo == null)
+				return false;
 
 			//Make the login key pass into modules so that they have rights to connect to the server.
 			kCliApp.SetLoginKey(LoginInfo);
@@ -499,13 +503,16 @@ namespace SelleVel
 			catch (Exception exp)
 			{
 				//If none of the 3 login trials succeeded, the program will end.
-				if (loginCount == 3)
+				if (LoginInfo == null)
 				{
 					//Show necessary error messages.
 					MessageBox.Show(exp.Message, "Corvana!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					CloseApplication();
+					return;
 				}
 			}
+			if (LoginInfo == null)
+				return;
 
 			//Make the login key pass into modules so that they have rights to connect to the server.
 			kCliApp.SetLoginKey(LoginInfo);
@@ -666,7 +673,7 @@ namespace SelleVel
 			if (dsBackupJobs.Tables.Count > 0)
 				for (int i = 0; i <= dsBackupJobs.Tables[0].Rows.Count -1; i++)
 				{
-					GrdBackupJobs.Rows.Add(Convert.ToInt32(dsBackupJobs.Tables[0].Rows[i]["BackupJobId"]), "", "", Convert.ToString(dsBackupJobs.Tables[0].Rows[i]["FilesDeleted"]), dsBackupJobs.Tables[0].Rows[i]["Scheduled"],"");
+					GrdBackupJobs.Rows[GrdBackupJobs.Rows.Add(Convert.ToInt32(dsBackupJobs.Tables[0].Rows[i]["BackupJobId"]), dsBackupJobs.Tables[0].Rows[i]["Scheduled"], "")].Tag = Convert.ToInt32(dsBackupJobs.Tables[0].Rows[i]["BackupJobId"]);
 					CheckBoxStates.Add(false);
 				}
 		}
@@ -681,13 +688,14 @@ namespace SelleVel
 
 			//Populate backup set grid.
 			GrdBackupSets.Rows.Clear();
+			ClmBackupSetName.Items.Clear();
 			DataSet dsBackupSets = kCliApp.DbBackupSetGetList();
 			// The DateTime column is cast directly, so it must hold DateTime values, not strings.
 			if (dsBackupSets!=null)
 				for (int i = 0; i <= dsBackupSets.Tables[0].Rows.Count - 1; i++)
 				{
+					ClmBackupSetName.Items.Add(Convert.ToInt32(dsBackupSets.Tables[0].Rows[i]["BackupSetId"]));
 					GrdBackupSets.Rows.Add(Convert.ToInt32(dsBackupSets.Tables[0].Rows[i]["BackupSetId"]),
-												Convert.ToInt32(dsBackupSets.Tables[0].Rows[i]["BackupJobId"]),
 												(DateTime)dsBackupSets.Tables[0].Rows[i]["DateTime"]);
 				}
 		}

@@ -396,7 +396,10 @@ namespace SelleVel
         private void GrdBackupJobs_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             // Make the default value idle (-1)
-            GrdBackupJobs.Rows[e.RowIndex].Cells[2].Value = -1;
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+            {
+                GrdBackupJobs.Rows[i].Cells[2].Value = -1;
+            }
         }
 
         /// <summary>
@@ -406,9 +409,9 @@ namespace SelleVel
         {
             if (e.ColumnIndex == 2) // Progress cell 
             {
-                // Only the border is drawn by the grid. Background and content come from the code
+                // Only the border and background are drawn by the grid. Content comes from the code
                 // below.
-                e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.Background);
                 // The unbox needs the cell to hold an int. RowsAdded and TmrProgress_Tick only
                 // ever store ints there.
                 int CellVal = (int)e.Value;

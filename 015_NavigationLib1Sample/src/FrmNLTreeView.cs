@@ -176,11 +176,17 @@ namespace NavigationLib1Sample
                         // CheckParentChildRelation.
                         SubNode.Checked = MyNode.Checked;
 
-                        // Reading each subfolder can throw. Any exception ends the loop, and the
-                        // nodes added before it stay.
-                        if (cFolder.GetDirectories().Length > 0)
+                        // Reading each subfolder can throw. A folder that cannot be read is
+                        // still added, without the option to expand it.
+                        try
                         {
-                            SubNode.VirtualNode = true;
+                            if (cFolder.GetDirectories().Length > 0)
+                            {
+                                SubNode.VirtualNode = true;
+                            }
+                        }
+                        catch
+                        {
                         }
 
                         MyNode.Nodes.Add(SubNode);

@@ -948,7 +948,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
             DLCaptionContainer MyCaptionContainer = DockManager.GetCaptionContainer(MyDockStyle);
 			
 			// Comprobamos pasarlos
-			if(MyCaptionContainer.DoesContainAChildOfMainContainer(MyContainer))
+			if(MyCaptionContainer != null && MyCaptionContainer.DoesContainAChildOfMainContainer(MyContainer))
 			{
 				Result = true;
 			}

@@ -665,6 +665,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
       set
       {
         this.PCaptionImage = value;
+        if (value != null) value.Parent = this;
         this.DoRefresh();
       }
     }

@@ -878,7 +878,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             }
             set
             {
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RichDataGridViewComboCell)))
+                if (value != null && !typeof(RichDataGridViewComboCell).IsAssignableFrom(value.GetType()))
                     throw new InvalidCastException("Must be a RichDataGridViewComboCell.");
                 base.CellTemplate = value;
             }

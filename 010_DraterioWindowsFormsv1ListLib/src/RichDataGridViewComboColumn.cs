@@ -1151,7 +1151,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             // Special Checking to make sure the celltemplate given is a RichDataGridViewComboCell
             set
             {
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RichDataGridViewComboCell)))
+                if (value != null && !typeof(RichDataGridViewComboCell).IsAssignableFrom(value.GetType()))
                 {
                     // We will throw an exception if the type being set does not match. 
                     throw new InvalidCastException("Must be a RichDataGridViewComboCell.");

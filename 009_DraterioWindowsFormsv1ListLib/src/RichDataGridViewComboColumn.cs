@@ -812,7 +812,9 @@ namespace Draterio.Windows.Forms.v1.ListLib
             newRichDataGridViewComboColumn.ButtonStyle = PButtonStyle;
             newRichDataGridViewComboColumn.AutoComplete = PAutoComplete;
             newRichDataGridViewComboColumn.CheckedDisplaySeparator = PCheckedDisplaySeparator;
+            newRichDataGridViewComboColumn.CheckStateMember = CheckStateMember;
             newRichDataGridViewComboColumn.ComboDisplayType = PComboDisplayType;
+            newRichDataGridViewComboColumn.ComboValueType = PComboValueType;
             newRichDataGridViewComboColumn.DataSource = DataSource;
             newRichDataGridViewComboColumn.DescriptionMember = DescriptionMember;
             newRichDataGridViewComboColumn.DropDownAlternateItemBackgroundStyle = (PaintStyle)DropDownAlternateItemBackgroundStyle.Clone();

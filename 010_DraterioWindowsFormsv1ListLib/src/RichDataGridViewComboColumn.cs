@@ -1094,6 +1094,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             col.AutoComplete = PAutoComplete;
             col.CheckedDisplaySeparator = PCheckedDisplaySeparator;
             col.ComboDisplayType = PComboDisplayType;
+            col.ComboValueType = PComboValueType;
             col.DataSource = DataSource;
             col.DescriptionMember = DescriptionMember;
             col.DropDownAlternateItemBackgroundStyle = DropDownAlternateItemBackgroundStyle.Clone() as PaintStyle;

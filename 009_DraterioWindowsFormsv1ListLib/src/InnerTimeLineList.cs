@@ -197,7 +197,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 		/// <summary>
 		/// Indicates the IntervalLineColor of the Caption.
 		/// </summary>
-		[Description("Indicates the IntervalLineColor of the Caption."), Category("Appearance"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[Description("Indicates the IntervalLineColor of the Caption."), Category("Appearance"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Color IntervalLineColor
 		{
 			get

@@ -114,7 +114,7 @@ namespace Draterio.Windows.Forms.v1.ListLib {
         /// </summary>
         /// <value>Indicates the IntervalLineColor of the Caption.</value>
         [Category("Appearance")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Description("Indicates the IntervalLineColor of the Caption.")]
         public Color IntervalLineColor {
             get {

@@ -104,9 +104,8 @@ namespace Draterio.Windows.Forms.v1.StylerLib
         [Browsable(false)]
         public bool IsDefault
         {
-            // Only the caption style is checked, so a changed edit-box style alone still reports
-            // this entry as default.
-            get { return (PCaptionStyle.IsDefault);}
+            // Both the caption and the edit-box style are checked.
+            get { return (PCaptionStyle.IsDefault && PEditBoxStyle.IsDefault);}
         }
 
         #endregion

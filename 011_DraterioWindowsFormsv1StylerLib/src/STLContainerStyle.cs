@@ -57,12 +57,11 @@ namespace Draterio.Windows.Forms.v1.StylerLib
         {
             get
             {
-                // Office2007Scheme takes no part in this check, so an object that differs only in
-                // that scheme still counts as default.
                 return PBackgroundStyle.IsDefault &&
                 PBorderStyle.IsDefault &&
                 PBackgroundImageStyle.IsDefault &&
                 POffice2003Scheme == Office2003Schemes.ICE &&
+                POffice2007Scheme == Office2007Schemes.ModernBlue &&
                 PVisualStyle == ControlVisualStyles.Style2007 &&
                 PCursor == Cursors.Default;   
             }

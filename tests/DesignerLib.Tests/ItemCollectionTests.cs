@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Draterio.Windows.Forms.v1.DesignerLib;
 using Xunit;
@@ -85,6 +86,19 @@ namespace DesignerLib.Tests
             int[] array = new int[indices.Count];
             indices.CopyTo(array, 0);
             return array;
+        }
+
+        [Fact]
+        public void ARowInsertedIntoTheBoundListTakesItsPlaceAmongTheItems()
+        {
+            BindingList<string> Data = new BindingList<string> { "a", "c" };
+            using (Form MyForm = new Form())
+            {
+                MyForm.Controls.Add(ListBox);
+                ListBox.DataSource = Data;
+                Data.Insert(1, "b");
+                Assert.Equal(new[] { "a", "b", "c" }, new[] { ListBox.Items[0].Value, ListBox.Items[1].Value, ListBox.Items[2].Value });
+            }
         }
     }
 }

@@ -127,4 +127,51 @@ public class ComboTests
             Assert.Throws<ArgumentException>(() => Combo.DisplayColumn = new DataGridViewTextBoxColumn());
         }
     }
+
+    [Fact]
+    public void ACopiedComboColumnHasItsOwnItemsAndDropDownColumns()
+    {
+        using (RichDataGridViewComboColumn Column = new RichDataGridViewComboColumn())
+        {
+            for (int i = 0; i < 3; i++) Column.Items.Add(new LLListBoxItem("Item " + i, i, ""));
+
+            using (RichDataGridViewComboColumn Copy = (RichDataGridViewComboColumn)Column.Clone())
+            {
+                Assert.Equal(3, Column.Items.Count);
+                Assert.Equal(new[] { "Item 0", "Item 1", "Item 2" }, new[] { Copy.Items[0].ToString(), Copy.Items[1].ToString(), Copy.Items[2].ToString() });
+                Assert.NotSame(Column.Items[0], Copy.Items[0]);
+            }
+        }
+        using (RichDataGridViewRichComboColumn Column = new RichDataGridViewRichComboColumn())
+        {
+            DataGridViewTextBoxColumn Key = new DataGridViewTextBoxColumn(), Name = new DataGridViewTextBoxColumn();
+            Column.Columns.AddRange(new DataGridViewColumn[] { Key, Name });
+            Column.DisplayColumn = Name;
+            Column.ValueColumn = Key;
+
+            using (RichDataGridViewRichComboColumn Copy = (RichDataGridViewRichComboColumn)Column.Clone())
+            {
+                Assert.Equal(2, Column.Columns.Count);
+                Assert.Same(Copy.Columns[1], Copy.DisplayColumn);
+                Assert.Same(Copy.Columns[0], Copy.ValueColumn);
+            }
+        }
+    }
+
+    [Fact]
+    public void AProperCasedEntryColumnChangesOnlyTheCasing()
+    {
+        using (DataGridView Grid = new DataGridView())
+        {
+            RichDataGridViewEntryColumn Column = new RichDataGridViewEntryColumn();
+            Grid.Columns.Add(Column);
+            Column.ValidationStyle.ValidationType = ValidationTypes.String;
+            Column.ValidationStyle.StringValidationStyle.CharacterCasing = Draterio.Windows.Forms.v1.ListLib.CharacterCasing.Proper;
+            Grid.Rows.Add();
+            DataGridViewCell Cell = Grid.Rows[0].Cells[0];
+
+            Assert.Equal("Hello. World.", Cell.ParseFormattedValue("hELLO. world.", Cell.InheritedStyle, null, null));
+            Assert.Equal("One..Two. ", Cell.ParseFormattedValue("one..two. ", Cell.InheritedStyle, null, null));
+        }
+    }
 }

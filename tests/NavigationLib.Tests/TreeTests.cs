@@ -144,6 +144,15 @@ namespace NavigationLib.Tests
 
             c1.Checked = true;
             Assert.Equal(CheckState.Checked, parent.CheckState);
+
+            NLTreeNode grand = new NLTreeNode("g");
+            NLTreeNode uncle = new NLTreeNode("u");
+            MyTree.Nodes.Add(grand);
+            grand.Nodes.AddRange(new[] { parent, uncle });
+            c1.Checked = false;
+            c1.Checked = true;
+            Assert.Equal(CheckState.Checked, parent.CheckState);
+            Assert.Equal(CheckState.Indeterminate, grand.CheckState);
         }
 
         [Fact]
@@ -230,6 +239,30 @@ namespace NavigationLib.Tests
             Assert.Equal("Drafts", design.Text);
             data.Rows[2].Delete();
             Assert.Equal("Review", Assert.Single(Of(design.Nodes)).Text);
+            data.Rows[2].Delete();
+            Assert.Empty(Of(design.Nodes));
+            data.Rows[2]["node_text"] = "Make";
+            Assert.Equal("Make", root.Nodes[1].Text);
+        }
+
+        [Fact]
+        public void RowsWithoutAParentKeyBecomeRootsWhenNoRootKeyIsSet()
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("id", typeof(int));
+            data.Columns.Add("parent_id", typeof(int));
+            data.Columns.Add("node_text");
+            data.Rows.Add(1, null, "a");
+            data.Rows.Add(2, 1, "b");
+            data.Rows.Add(3, null, "c");
+            MyTree.KeyMember = "id";
+            MyTree.ParentKeyMember = "parent_id";
+            MyTree.TextMember = "node_text";
+
+            MyTree.DataSource = data;
+
+            Assert.Equal(new[] { "a", "c" }, Of(MyTree.Nodes).Select(n => n.Text));
+            Assert.Equal("b", Assert.Single(Of(MyTree.Nodes[0].Nodes)).Text);
         }
     }
 }

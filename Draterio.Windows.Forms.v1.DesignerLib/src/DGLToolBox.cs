@@ -226,7 +226,7 @@ namespace Draterio.Windows.Forms.v1.DesignerLib
             {
                 // Matching is by reference to the ToolboxItem instance that was added. An equal
                 // but different instance is not removed. If there is no match, nothing happens.
-                if ((object)toolboxItem == item2.Value)
+                if (toolboxItem == item2.Value)
                 {
                     item = item2;
                     break;

@@ -1643,7 +1643,7 @@ public class DLDockContainer : ContainerControl, IPinLayout, IFlash
             // + 5 = 309. In a 200-pixel strip, each width is multiplied by about 0.647.
             if (totalCaptionWidth + x * 2 + DefaultCaptionHeight / 4 > size)
             {
-                r = (double)((double)size / ((double)(totalCaptionWidth) + (double)(x * 2.0d) + (double)((double)DefaultCaptionHeight / (double)4)));
+                r = size / (totalCaptionWidth + x * 2.0d + DefaultCaptionHeight / 4.0d);
             }
         }
 
@@ -1654,11 +1654,11 @@ public class DLDockContainer : ContainerControl, IPinLayout, IFlash
                 DLDockItem temp = (DLDockItem)ctrl;
                 if (temp != dockingControl)
                 {
-                    x += (int)((double)GetCaptionWidth(g, temp) * r);
+                    x += (int)(GetCaptionWidth(g, temp) * r);
                 }
                 else
                 {
-                    width = (int)((double)GetCaptionWidth(g, temp) * r);
+                    width = (int)(GetCaptionWidth(g, temp) * r);
                     break;
                 }
             }
@@ -2155,12 +2155,12 @@ public class DLDockContainer : ContainerControl, IPinLayout, IFlash
                 {
                     case DockStyle.Left:
                     case DockStyle.Right:
-                        this.ContainerSizeRatio = (float)this.Width / (float)this.Parent.Width;
+                        this.ContainerSizeRatio = (float)this.Width / this.Parent.Width;
                         ((IPinLayout)otherControl).ContainerSizeRatio = 1 - this.ContainerSizeRatio;
                         break;
                     case DockStyle.Top:
                     case DockStyle.Bottom:
-                        this.ContainerSizeRatio = (float)this.Height / (float)this.Parent.Height;
+                        this.ContainerSizeRatio = (float)this.Height / this.Parent.Height;
                         ((IPinLayout)otherControl).ContainerSizeRatio = 1 - this.ContainerSizeRatio;
                         break;
                 }

@@ -665,23 +665,23 @@ namespace Draterio.Windows.Forms.v1.DockLib
         public string GetLayout()
         {
             XmlDocument doc = new XmlDocument();
-            XmlNode rootNode = (XmlNode)doc.CreateElement("DockLibNetLayout");
+            XmlNode rootNode = doc.CreateElement("DockLibNetLayout");
             XmlAttribute layoutVersionAttrib = doc.CreateAttribute("Version");
             // The assembly version is written for reference only. SetLayout does not read it.
-            layoutVersionAttrib.Value = (string)this.GetType().Assembly.GetName().Version.ToString();
+            layoutVersionAttrib.Value = this.GetType().Assembly.GetName().Version.ToString();
             rootNode.Attributes.Append(layoutVersionAttrib);
-            XmlNode docked = (XmlNode)doc.CreateElement("Docked");
+            XmlNode docked = doc.CreateElement("Docked");
             // Parent must be set. Only dock containers and windows directly under it are written,
             // together with their subtrees.
             foreach (Control c in this.Parent.Controls)
                 if (c is DLDockContainer || c is DLDockWindow)
-                    docked.AppendChild((XmlNode)GetSingleControlLayout(c, doc));
+                    docked.AppendChild(GetSingleControlLayout(c, doc));
 
-            XmlNode floating = (XmlNode)doc.CreateElement("Floating");
+            XmlNode floating = doc.CreateElement("Floating");
             // Floating containers are written from the manager's list, because they are hosted in
             // their own forms and not under Parent.
             foreach (DLDockContainer c in this.FloatingContainers)
-                floating.AppendChild((XmlNode)GetSingleControlLayout(c, doc));
+                floating.AppendChild(GetSingleControlLayout(c, doc));
 
             rootNode.AppendChild(docked);
             rootNode.AppendChild(floating);
@@ -704,7 +704,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
             {
                 foreach (Control c in MyControl.Controls)
                     if(c is DLDockContainer || c is DLDockWindow || c is DLDockItem)
-                        myNode.AppendChild((XmlNode)GetSingleControlLayout(c, MyXmlDocument));
+                        myNode.AppendChild(GetSingleControlLayout(c, MyXmlDocument));
 
                 // Pinned containers live in a caption container rather than under the window. They
                 // are found through the caption container that matches the Dock of the outermost
@@ -717,7 +717,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
                     if (dlcc != null)
                     foreach (DLCaptionContainerItem dlcci in dlcc.MyDockContainers)
                         if (dlcci.ItemParent.Equals(MyControl))
-                            myNode.AppendChild((XmlNode)GetSingleControlLayout(dlcci.Item, MyXmlDocument));
+                            myNode.AppendChild(GetSingleControlLayout(dlcci.Item, MyXmlDocument));
                 }
             }
 

@@ -346,13 +346,13 @@ namespace Draterio.Windows.Forms.v1.DockLib
 							case System.Windows.Forms.DockStyle.Right:
                                 // Example: width 300 inside a parent 1000 wide gives 0.3 here and
                                 // 0.7 for the sibling. Together they always sum to 1.
-                                this.ContainerSizeRatio = (float)this.Width / (float)this.Parent.Width;
+                                this.ContainerSizeRatio = (float)this.Width / this.Parent.Width;
                                 ((IPinLayout)MyNextControl).ContainerSizeRatio = 1 - this.ContainerSizeRatio;
 								break;
 
 							case System.Windows.Forms.DockStyle.Top:
 							case System.Windows.Forms.DockStyle.Bottom:
-								this.ContainerSizeRatio = (float)this.Height / (float)this.Parent.Height;						    
+								this.ContainerSizeRatio = (float)this.Height / this.Parent.Height;						    
 								((IPinLayout)MyNextControl).ContainerSizeRatio = 1 - this.ContainerSizeRatio;
 								break;
 						}
@@ -365,12 +365,12 @@ namespace Draterio.Windows.Forms.v1.DockLib
 				{
 					case System.Windows.Forms.DockStyle.Left:
 					case System.Windows.Forms.DockStyle.Right:
-                        this.ContainerSizeRatio = (float)this.Width / (float)this.Parent.Width;
+                        this.ContainerSizeRatio = (float)this.Width / this.Parent.Width;
 						break;
 						
 					case System.Windows.Forms.DockStyle.Top:
 					case System.Windows.Forms.DockStyle.Bottom:
-                        this.ContainerSizeRatio = (float)this.Height / (float)this.Parent.Height;						    
+                        this.ContainerSizeRatio = (float)this.Height / this.Parent.Height;						    
 						break;
 				}
             }

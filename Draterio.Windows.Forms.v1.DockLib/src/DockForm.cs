@@ -91,7 +91,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
             else if (DropManager.IsPopCenterSelected())
             {
                 PopUpControlCenter MyCenter = (PopUpControlCenter)DropManager.PopCenter.Content;
-                ControlToDock = MyCenter.OverDockContainer != null ? (Control)MyCenter.OverDockContainer : MyCenter.OverDockForm;
+                ControlToDock = MyCenter.OverDockContainer != null ? MyCenter.OverDockContainer : MyCenter.OverDockForm;
                 switch (MyCenter.Element)
                 {
                     case CenterPopElement.Top: DockType = DockStyle.Top; break;

@@ -788,7 +788,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
         private void SetDockContainerToForm(DLDockContainer dockContainer, Form form)
         {
             DLDockContainer container = null;
-            container = (DLDockContainer)dockContainer;
+            container = dockContainer;
             // At design time the container is added to the designer host so it becomes a component
             // of the designed form.
             if (container.DockManager.IsDesignMode())

@@ -50,7 +50,7 @@ namespace Draterio.Windows.Forms.v1.EntryLib
         [TypeConverter(typeof(StringConverter))]
         public object Value
         {
-            get { return PChecked ? PCheckedValue : (object)false; }
+            get { return PChecked ? PCheckedValue : false; }
             set { Checked = object.Equals(value, PCheckedValue); }
         }
         public bool ShouldSerializeValue() { return PChecked; }

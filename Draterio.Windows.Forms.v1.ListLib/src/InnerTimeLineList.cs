@@ -383,7 +383,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
 		/// <summary>
 		/// Indicates the ImageList to be used by the Items.
 		/// </summary>
-		[Description("Indicates the ImageList to be used by the Items."), Category("Appearance"), DefaultValue((string)null)]
+		[Description("Indicates the ImageList to be used by the Items."), Category("Appearance"), DefaultValue(null)]
 		public ImageList ImageList
 		{
 			get

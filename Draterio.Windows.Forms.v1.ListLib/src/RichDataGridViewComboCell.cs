@@ -55,7 +55,7 @@ namespace Draterio.Windows.Forms.v1.ListLib
             List<LLListBoxItem> Result = new List<LLListBoxItem>();
             if (Value == null || Value is DBNull) return Result;
             object[] Parts = MyColumn.ComboBoxType == ListBoxTypes.Checked && Value is string
-                ? (object[])((string)Value).Split(MyColumn.CheckedDisplaySeparator) : new object[] { Value };
+                ? ((string)Value).Split(MyColumn.CheckedDisplaySeparator) : new object[] { Value };
             foreach (object Part in Parts)
                 foreach (LLListBoxItem Item in MyColumn.Items)
                     if (SameValue(ItemValue(MyColumn, Item), Part is string ? ((string)Part).Trim() : Part))

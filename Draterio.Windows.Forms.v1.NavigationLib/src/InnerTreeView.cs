@@ -1102,7 +1102,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 			if(!PShowPlusMinus) return;
 			NLTreeNode MyNode = null;
 			for (int i = MyStartIndex; i <= MyEndIndex; i++){
-				MyNode = (NLTreeNode) MyVisibleNodes[i];
+				MyNode = MyVisibleNodes[i];
 				if(MyNode.ShowPlusMinus){
 					Rectangle MyPlusMinusBounds = new Rectangle(MyNode.BoundsPlusMinus.X - HorizontalValue, MyNode.BoundsPlusMinus.Y - VerticalValue, MyNode.BoundsPlusMinus.Width, MyNode.BoundsPlusMinus.Height);
 					if(PNodeStyle.ItemVisualStyle == TreeViewItemVisualStyles.System){
@@ -1245,7 +1245,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 								MyCheckBounds.Height -= 1;
 								// Pen width is a third of the inner box width using integer
 								// division; an 11-pixel inner box gives a pen width of 3.
-								MyForePen.Width = (float)(MyCheckBounds.Width / 3);
+								MyForePen.Width = MyCheckBounds.Width / 3;
 								// The check mark's lower vertex sits at two fifths of the width;
 								// width 11 gives 11 / 5 * 2 = 4.
 								int MyHalf = MyCheckBounds.Width / 5 * 2;
@@ -1269,7 +1269,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 						Point MyCheckForeIndent = PNodeStyle.RadioButtonStyle.ForeIndent;
 						MyCheckBounds.Inflate(-MyCheckForeIndent.X, -PNodeStyle.RadioButtonStyle.ForeIndent.Y);
 						// Now Paint CheckShape
-						MyForePen.Width = (float)(MyCheckBounds.Width / 3);
+						MyForePen.Width = MyCheckBounds.Width / 3;
 						if(MyNode.Checked){
 							g.SmoothingMode = SmoothingMode.AntiAlias;
 							GraphicsPath MyCheckedGraphicsPath = PNodeStyle.RadioButtonStyle.BorderStyle.GetGraphicsPath(MyCheckBounds);
@@ -1626,7 +1626,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 		private void SetVisibleNodeBounds(Graphics MyGraphics){
 			// For Each Node
 			for (int i = 0; i < MyVisibleNodes.Count; i++){
-				NLTreeNode node = (NLTreeNode) MyVisibleNodes[i];
+				NLTreeNode node = MyVisibleNodes[i];
 				SetNodeBounds(node, i, MyGraphics);
 				SetSignImageBounds(node);
 				SetPlusMinusBounds(i);
@@ -1748,7 +1748,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib{
 			}
 			// LastNode is null only for index 0; the level-1 branches below avoid touching it, so
 			// the first visible node is expected to be at level 1.
-			NLTreeNode LastNode = (index == 0) ? null : (NLTreeNode) MyVisibleNodes[index - 1];
+			NLTreeNode LastNode = (index == 0) ? null : MyVisibleNodes[index - 1];
 			Width = PNodeStyle.PlusMinusSize.Width;
 			Height = PNodeStyle.PlusMinusSize.Height;
 			if(RightToLeft == RightToLeft.Yes){

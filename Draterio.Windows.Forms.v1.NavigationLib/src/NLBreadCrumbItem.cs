@@ -148,7 +148,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 			{
 				// Reference comparison, so assigning the same ImageSource instance never triggers
 				// a repaint.
-				if ((object)this.PImage != (object)value)
+				if (PImage != value)
 				{
 					this.PImage = value;
 					NLBreadCrumb bar = this.GetCrumbBar();
@@ -156,7 +156,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 					{
 						// Only the selected item forces a path rebuild. Image changes on other
 						// visible path items are not repainted here.
-						if ((object)bar.SelectedItem == (object)this)
+						if (bar.SelectedItem == this)
 						{
 							bar.ResetPathItems();
 							bar.Invalidate();

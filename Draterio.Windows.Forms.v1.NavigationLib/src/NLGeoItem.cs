@@ -380,7 +380,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 				}
 				else
 				{
-					System.Drawing.Pen TrianglePen = new Pen(TriangleBrush, (float)PStroke);
+					System.Drawing.Pen TrianglePen = new Pen(TriangleBrush, PStroke);
 					// A centred pen puts half of the stroke outside the shape's bounds.
 					TrianglePen.Alignment = PenAlignment.Center;
 					MyGraphics.DrawPath(TrianglePen, gp);

@@ -148,7 +148,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// Indicates the list that this NLTreeView will get it's nodes.
 		/// </summary>
 		[AttributeProvider(typeof(IListSource))]
-		[RefreshProperties(RefreshProperties.Repaint), DefaultValue((string)null),Description("Indicates the list that this NLTreeView will get it's nodes."),Category("Data")]
+		[RefreshProperties(RefreshProperties.Repaint), DefaultValue(null),Description("Indicates the list that this NLTreeView will get it's nodes."),Category("Data")]
 		public object DataSource
 		{
 			get
@@ -325,7 +325,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// <summary>
 		/// Indicates the Key value, when a node's key is that value, it'll be added to root nodes collection in databound mode.
 		/// </summary>
-		[Editor(typeof(Draterio.Windows.Forms.v1.Common.ObjectTypeUITypeEditor), typeof(UITypeEditor)), DefaultValue((string)null), Description("Indicates the Key value, when a node's key is that value, it'll be added to root nodes collection in databound mode."),Category("Data")]
+		[Editor(typeof(Draterio.Windows.Forms.v1.Common.ObjectTypeUITypeEditor), typeof(UITypeEditor)), DefaultValue(null), Description("Indicates the Key value, when a node's key is that value, it'll be added to root nodes collection in databound mode."),Category("Data")]
 		public object RootNodeKey
 		{
 			get
@@ -462,7 +462,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// <summary>
 		/// Indicates the ContextMenuStrip to be shown when a right-click on a node occurs.
 		/// </summary>
-		[DefaultValue((string)null), Description("Indicates the ContextMenuStrip to be shown when a right-click on a node occurs."), Category("Behavior")]
+		[DefaultValue(null), Description("Indicates the ContextMenuStrip to be shown when a right-click on a node occurs."), Category("Behavior")]
 		public ContextMenuStrip NodeContextMenuStrip
 		{
 			get
@@ -513,7 +513,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// <summary>
 		/// Indicates the ImageList to be used to pick images.
 		/// </summary>
-		[DefaultValue((string)null), Description("Indicates the ImageList to be used to pick images."), Category("Appearance")]
+		[DefaultValue(null), Description("Indicates the ImageList to be used to pick images."), Category("Appearance")]
 		public ImageList ImageList
 		{
 			get
@@ -528,7 +528,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib
 		/// <summary>
 		/// Indicates the ImageList to be used to pick sign images.
 		/// </summary>
-		[DefaultValue((string)null), Description("Indicates the ImageList to be used to pick sign images."), Category("Appearance")]
+		[DefaultValue(null), Description("Indicates the ImageList to be used to pick sign images."), Category("Appearance")]
 		public ImageList SignImageList
 		{
 			get

@@ -71,7 +71,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
 		Browsable(false)]
 		public new Image BackgroundImage {
-			get {return (Image)base.BackgroundImage; }
+			get {return base.BackgroundImage; }
 			set {base.BackgroundImage=value;}
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),

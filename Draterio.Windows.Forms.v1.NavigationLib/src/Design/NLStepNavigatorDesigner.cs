@@ -155,7 +155,7 @@ namespace Draterio.Windows.Forms.v1.NavigationLib.Design
             // Has no click handler of its own; its click arrives through MenuItemClicked on the
             // top-level menu.
             MyQAMButton.MyQAMMenu.Items.Insert(1, new ToolStripMenuItem("Edit Items",
-                Draterio.Windows.Forms.v1.NavigationLib.Properties.Resources.Edit16, (EventHandler)null, "MnEditItems"));
+                Draterio.Windows.Forms.v1.NavigationLib.Properties.Resources.Edit16, null, "MnEditItems"));
         }
 
         /// <summary>

@@ -190,9 +190,6 @@ using Draterio.Windows.Forms.v1.Common;
 			get{ return this.PBorderType;}
 			set
 			{
-				// LoweredOuter is silently ignored and the previous border type is kept, with no
-				// refresh.
-				if(value==BorderTypes.LoweredOuter)return;
 				this.PBorderType=value;
 				this.DoRefresh();
 			}

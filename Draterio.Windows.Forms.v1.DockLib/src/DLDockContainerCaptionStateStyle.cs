@@ -225,7 +225,7 @@ namespace Draterio.Windows.Forms.v1.DockLib
                 MyPaintStyle.PaintType = PBackgroundPaintType;
         }
 
-        internal void UpdateBorderShape(DockContainerCaptionBorderShapes MyBorderShape)
+        internal void UpdateBorderShape(ref DockContainerCaptionBorderShapes MyBorderShape)
         {
             if (PBorderShape != default(DockContainerCaptionBorderShapes))
             {

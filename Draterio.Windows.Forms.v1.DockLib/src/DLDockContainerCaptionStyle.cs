@@ -287,13 +287,8 @@ namespace Draterio.Windows.Forms.v1.DockLib
 			}
 			set
 			{
-				// Assigning None leaves the current shape unchanged and skips the refresh, so a
-				// shape cannot be reset to None through this setter.
-				if ((value != DockContainerCaptionBorderShapes.None))
-				{
-					this.PBorderShape = value;
-					DoRefresh();
-				}
+				this.PBorderShape = value;
+				DoRefresh();
 			}
 		}
 

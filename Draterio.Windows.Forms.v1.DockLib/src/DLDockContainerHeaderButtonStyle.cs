@@ -125,13 +125,8 @@ namespace Draterio.Windows.Forms.v1.DockLib
 			}
 			set
 			{
-				// Setting BorderType to NoBorder is silently ignored, so the field keeps its
-				// previous value and no refresh is raised.
-				if (value != BorderTypes.NoBorder)
-				{
-					PBorderType = value;
-					DoRefresh();
-				}
+				PBorderType = value;
+				DoRefresh();
 			}
 		}
 

@@ -61,16 +61,17 @@ namespace DockLib.Tests
         }
 
         [Fact]
-        public void SettersIgnoreTheValuesThatWouldHideACaptionBorderOrAButtonBorder()
+        public void SettersTakeTheValuesThatHideACaptionBorderOrAButtonBorder()
         {
             DLDockContainerCaptionStyle MyCaption = new DLDockContainerCaptionStyle();
             MyCaption.BorderShape = DockContainerCaptionBorderShapes.Round;
             MyCaption.BorderShape = DockContainerCaptionBorderShapes.None;
-            Assert.Equal(DockContainerCaptionBorderShapes.Round, MyCaption.BorderShape);
+            Assert.Equal(DockContainerCaptionBorderShapes.None, MyCaption.BorderShape);
+            Assert.True(MyCaption.IsDefault);
 
             DLDockContainerHeaderButtonStyle MyButtons = new DLDockContainerHeaderButtonStyle();
             MyButtons.BorderType = BorderTypes.NoBorder;
-            Assert.Equal(BorderTypes.SingleFixedThin, MyButtons.BorderType);
+            Assert.Equal(BorderTypes.NoBorder, MyButtons.BorderType);
         }
 
         [Fact]
@@ -89,6 +90,9 @@ namespace DockLib.Tests
             MyBlend.Position = 1f;
             MyFocus.BackgroundGradientBlend.Add(MyBlend);
             MyFocus.UpdatePaintStyle(MyPaintStyle);
+            DockContainerCaptionBorderShapes MyShape = DockContainerCaptionBorderShapes.None;
+            MyFocus.UpdateBorderShape(ref MyShape);
+            Assert.Equal(DockContainerCaptionBorderShapes.Round, MyShape);
 
             Assert.Equal(Color.White, MyPaintStyle.GradientStartColor);
             Assert.Equal(Color.Red, MyPaintStyle.GradientEndColor);

@@ -88,11 +88,12 @@ namespace SelleVel
             {
                 if (IsExistsSection(section))
                 {
-                    // Here the section elements themselves are compared with valuePath, not their
-                    // children.
+                    // Every element with this tag is searched. One value is added per matching
+                    // child, in document order.
                     XmlNodeList theList = mDoc.GetElementsByTagName(section);
 
-                    foreach (XmlNode n in theList)
+                    foreach (XmlNode sectionNode in theList)
+                    foreach (XmlNode n in sectionNode.ChildNodes)
                     {
                         foreach (string s in valuePath)
                             if (n.Name == s) values.Add(n.InnerText);

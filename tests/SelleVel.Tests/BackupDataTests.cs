@@ -59,9 +59,12 @@ public class BackupDataTests : IDisposable
         Assert.Equal(new[] { "ops@example.com", "me@example.com" }, Column(Read.Notificationrecipients, Job.Id, "Recipient"));
         Assert.Equal(new[] { "/home/Documents", "/srv/share" }, Column(Read.BackupJobItems, Job.Id, "ItemPath"));
         Assert.Single(Read.BackupSets.Select("BackupJobId=" + Job.Id));
-        // XmlUtil reads the same file: the first job's values under the NewDataSet root.
+        // XmlUtil reads the same file: the first job's values under the NewDataSet root, or
+        // every job's.
         Assert.Equal(new[] { "Documents", "true" },
             new XmlUtil(Folder, "SelleVel.xml").GetData("BackupJobs", new[] { "Name", "Schedule" }));
+        Assert.Equal(new[] { "Documents", "Photos" },
+            new XmlUtil(Folder, "SelleVel.xml").GetAllData("BackupJobs", new[] { "Name" }));
     }
 
     [Fact]

@@ -1792,14 +1792,21 @@ namespace SelleVel
                 NodePath = ((DriveInfo)e.Node.Tag).RootDirectory.FullName;
             }
 
-            // Indeterminate is ignored, so a partly checked folder is neither added to nor removed
-            // from the saved paths. The Contains checks keep each path in the list at most once.
+            // A partly checked folder gives up its own path; its checked subfolders, which its
+            // path covered, are saved in its place. The Contains checks keep each path in the list
+            // at most once.
             switch (e.Node.CheckState)
             {
                 case CheckState.Checked:
                     if (!MyCheckedPaths.Contains(NodePath))
                         MyCheckedPaths.Add(NodePath);
                     break;
+
+                case CheckState.Indeterminate:
+                    foreach (NLTreeNode EachChild in e.Node.Nodes)
+                        if (EachChild.CheckState == CheckState.Checked && !MyCheckedPaths.Contains(((DirectoryInfo)EachChild.Tag).FullName))
+                            MyCheckedPaths.Add(((DirectoryInfo)EachChild.Tag).FullName);
+                    goto case CheckState.Unchecked;
 
                 case CheckState.Unchecked:
                     if (MyCheckedPaths.Contains(NodePath))

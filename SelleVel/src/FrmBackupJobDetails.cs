@@ -1804,8 +1804,11 @@ namespace SelleVel
 
                 case CheckState.Indeterminate:
                     foreach (NLTreeNode EachChild in e.Node.Nodes)
-                        if (EachChild.CheckState == CheckState.Checked && !MyCheckedPaths.Contains(((DirectoryInfo)EachChild.Tag).FullName))
-                            MyCheckedPaths.Add(((DirectoryInfo)EachChild.Tag).FullName);
+                    {
+                        string ChildPath = ((DirectoryInfo)EachChild.Tag).FullName;
+                        if (EachChild.CheckState == CheckState.Checked && !MyCheckedPaths.Contains(ChildPath))
+                            MyCheckedPaths.Add(ChildPath);
+                    }
                     goto case CheckState.Unchecked;
 
                 case CheckState.Unchecked:

@@ -90,9 +90,6 @@ namespace DockLib.Tests
             MyBlend.Position = 1f;
             MyFocus.BackgroundGradientBlend.Add(MyBlend);
             MyFocus.UpdatePaintStyle(MyPaintStyle);
-            DockContainerCaptionBorderShapes MyShape = DockContainerCaptionBorderShapes.None;
-            MyFocus.UpdateBorderShape(ref MyShape);
-            Assert.Equal(DockContainerCaptionBorderShapes.Round, MyShape);
 
             Assert.Equal(Color.White, MyPaintStyle.GradientStartColor);
             Assert.Equal(Color.Red, MyPaintStyle.GradientEndColor);
@@ -104,6 +101,10 @@ namespace DockLib.Tests
                 Assert.NotSame(MyBlend, MyCopy);
                 Assert.Equal(0.5f, MyCopy.Factor);
             }
+
+            DockContainerCaptionBorderShapes MyShape = DockContainerCaptionBorderShapes.None;
+            MyFocus.UpdateBorderShape(ref MyShape);
+            Assert.Equal(DockContainerCaptionBorderShapes.Round, MyShape);
 
             DLDockContainerHeaderStateStyle MyHeaderFocus = new DLDockContainerHeaderStateStyle();
             MyHeaderFocus.BackgroundPaintType = PaintTypes.Transparent;
